@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the stored "sss" value shortened, reading it once at start and writing it back every
+/// frame.
+/// </summary>
+public class Numbertester : MonoBehaviour {
+    private Text _text;
+    public Text _converted;
+    private long _paya;
+    private string _st;
+
+    // Use this for initialization
+    void Start () {
+        _text = GetComponent<Text>();
+        _paya = System.Convert.ToInt64(PlayerPrefs.GetString("sss"));
+		}
+	
+	// Update is called once per frame
+	void Update () {
+        
+        string formattedString = _paya.ToString();
+        _st = formattedString.formatStringWithDot();
+        // Needs at least four characters after formatting, or Substring throws.
+        _text.text = _st.Substring(0,4)+" B";
+
+        _converted.text = System.Convert.ToInt64(PlayerPrefs.GetString("sss")).ToString();
+        PlayerPrefs.SetString("sss",_paya.ToString());
+
+
+    }
+}
