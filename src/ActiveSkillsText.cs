@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityStandardAssets.ImageEffects;
 using System.Security.Cryptography;
 using UnityEngine.SceneManagement;
 using LitJson;

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 /// <summary>

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// Holds no behaviour of its own.

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// Daily growth for one app: once per in-game day it adds downloads, online users, reviews and

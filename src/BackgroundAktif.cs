@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// Shows the background image while the static Aktif flag is set; check makes sure each change is

@@ -1,9 +1,6 @@
-using UnityEngine.Networking;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 
 /// <summary>
 /// Course shop panel. Each button buys the next level of one skill course, and only one course can

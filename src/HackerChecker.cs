@@ -1,4 +1,3 @@
-using GameAnalyticsSDK;
 using System.Security.Cryptography;
 using UnityEngine;
 

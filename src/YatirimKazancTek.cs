@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UnityEngine.SocialPlatforms.Impl;
 
 public class YatirimKazancTek : MonoBehaviour
 {

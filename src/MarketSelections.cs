@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MarketSelections : MonoBehaviour
+{
+    public int sayfa = 1;
+}

@@ -1,0 +1,5 @@
+public class OfflineinvestEarnings
+{
+    public static double TotalGameEarnings;
+    public static double TotalYatirimEarnings;
+}

@@ -1,0 +1,7 @@
+public static class ShortScaleString
+{
+    public static string parseDouble(double value, int digits, int threshold)
+    {
+        return value.ToString();
+    }
+}

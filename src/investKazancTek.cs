@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class investKazancTek : MonoBehaviour
+{
+    public float timer;
+}

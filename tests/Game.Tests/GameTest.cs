@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of every test: an empty scene, cleared PlayerPrefs in a file of its own, a seeded Random,
+/// and the game's statics back at their initial values. Lay out objects with Obj and Add.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    static readonly List<(FieldInfo field, object value)> initial = Snapshot();
+
+    static List<(FieldInfo, object)> Snapshot()
+    {
+        var fields = new List<(FieldInfo, object)>();
+        foreach (var type in typeof(GameManager).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+        {
+            RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+            foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly && !f.Name.Contains("<")) fields.Add((f, f.GetValue(null)));
+        }
+        return fields;
+    }
+
+    protected GameTest()
+    {
+        Engine.Reset();
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
+        PlayerPrefs.Reload();
+        PlayerPrefs.DeleteAll();
+        UnityEngine.Random.InitState(7);
+        Application.systemLanguage = SystemLanguage.English;
+        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        foreach (var (field, value) in initial) field.SetValue(null, value);
+    }
+
+    public void Dispose() { Engine.Reset(); }
+
+    /// <summary>A new GameObject under the parent (or at the root), with components of the given types.</summary>
+    protected static GameObject Obj(string name, GameObject parent = null, params Type[] components)
+    {
+        var go = new GameObject(name);
+        if (parent != null) go.transform.SetParent(parent.transform);
+        foreach (var t in components) go.AddComponent(t);
+        return go;
+    }
+
+    /// <summary>Adds a component to a new GameObject and hands it back for wiring.</summary>
+    protected static T Add<T>(string name, GameObject parent = null) where T : Component
+    {
+        return Obj(name, parent).AddComponent<T>();
+    }
+
+    /// <summary>Runs frames for the given seconds.</summary>
+    protected static void Frames(float seconds = 0.1f, float step = 0.1f) { Engine.Run(seconds, step); }
+}
