@@ -39,7 +39,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var go in objects.ToList()) go.destroyed = true;
-            objects.Clear(); pending.Clear(); routines.Clear(); calls.Clear(); destroys.Clear();
+            objects.Clear(); pending.Clear(); Errors.Clear(); routines.Clear(); calls.Clear(); destroys.Clear();
             scenes.Clear(); assets.Clear(); nextScene = null; LoadedScene = "";
             Time.time = 0; Time.deltaTime = 0; FrameCount = 0;
         }
@@ -133,9 +133,13 @@ namespace UnityEngine
             if (m == null) return;
             object r;
             try { r = m.Invoke(mb, null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Fail(e.InnerException); return; }
             if (r is IEnumerator en) mb.StartCoroutine(en);
         }
+
+        /// <summary>Exceptions thrown by messages, Invokes and coroutines: logged and kept, and the frame goes on, as in Unity.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
+        static void Fail(Exception e) { Errors.Add(e); Debug.Log(e); }
 
         static IEnumerable<MonoBehaviour> Behaviours()
         {
@@ -252,7 +256,10 @@ namespace UnityEngine
             while (!r.done)
             {
                 var top = r.stack.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception e) { Fail(e); r.done = true; r.owner.routines.Remove(r); return; }
+                if (!more)
                 {
                     r.stack.Pop();
                     if (r.stack.Count == 0) { r.done = true; r.owner.routines.Remove(r); return; }
@@ -273,6 +280,7 @@ namespace UnityEngine
             var src = original as GameObject ?? ((Component)original).gameObject;
             var map = new Dictionary<Object, Object>();
             var copy = CloneTree(src, null, map);
+            copy.name = src.name + "(Clone)";
             foreach (var pair in map.ToList())
                 if (pair.Key is Component from)
                     CopyFields(from, (Component)pair.Value, map);

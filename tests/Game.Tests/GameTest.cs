@@ -41,7 +41,15 @@ public abstract class GameTest : IDisposable
         foreach (var (field, value) in initial) field.SetValue(null, value);
     }
 
-    public void Dispose() { Engine.Reset(); }
+    /// <summary>Set by a test that expects a script to throw inside a frame.</summary>
+    protected bool AllowErrors;
+
+    public void Dispose()
+    {
+        var errors = Engine.Errors.ToList();
+        Engine.Reset();
+        if (!AllowErrors && errors.Count > 0) throw new AggregateException("a script threw inside a frame", errors);
+    }
 
     /// <summary>A new GameObject under the parent (or at the root), with components of the given types.</summary>
     protected static GameObject Obj(string name, GameObject parent = null, params Type[] components)
