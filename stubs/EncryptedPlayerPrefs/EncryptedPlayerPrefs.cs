@@ -1,13 +1,15 @@
 // Stand-in for the EncryptedPlayerPrefs plug-in: the same calls, kept through PlayerPrefs (without
-// encryption) so that PlayerPrefs.DeleteAll clears them too.
+// encryption) so that PlayerPrefs.DeleteAll clears them too. As with the plug-in, its keys are
+// apart from plain PlayerPrefs keys of the same name (here by a prefix).
 using UnityEngine;
 
 public static class EncryptedPlayerPrefs
 {
-    public static int GetInt(string key) { return PlayerPrefs.GetInt(key); }
-    public static void SetInt(string key, int value) { PlayerPrefs.SetInt(key, value); }
-    public static float GetFloat(string key) { return PlayerPrefs.GetFloat(key); }
-    public static void SetFloat(string key, float value) { PlayerPrefs.SetFloat(key, value); }
-    public static string GetString(string key) { return PlayerPrefs.GetString(key); }
-    public static void SetString(string key, string value) { PlayerPrefs.SetString(key, value); }
+    const string Prefix = "encrypted:";
+    public static int GetInt(string key) { return PlayerPrefs.GetInt(Prefix + key); }
+    public static void SetInt(string key, int value) { PlayerPrefs.SetInt(Prefix + key, value); }
+    public static float GetFloat(string key) { return PlayerPrefs.GetFloat(Prefix + key); }
+    public static void SetFloat(string key, float value) { PlayerPrefs.SetFloat(Prefix + key, value); }
+    public static string GetString(string key) { return PlayerPrefs.GetString(Prefix + key); }
+    public static void SetString(string key, string value) { PlayerPrefs.SetString(Prefix + key, value); }
 }
