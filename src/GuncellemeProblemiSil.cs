@@ -19,6 +19,7 @@ public class GuncellemeProblemiSil : MonoBehaviour {
             EncryptedPlayerPrefs.SetInt("Level", PlayerPrefs.GetInt("Level"));
             // Money is doubled when copied, so 500 becomes 1000.
             EncryptedPlayerPrefs.SetInt("PARA", PlayerPrefs.GetInt("PARA")*2);
+            EncryptedPlayerPrefs.SetString("YeniPara", EncryptedPlayerPrefs.GetInt("PARA").ToString());
             EncryptedPlayerPrefs.SetInt("CRYSTAL", PlayerPrefs.GetInt("CRYSTAL"));
             EncryptedPlayerPrefs.SetInt("KacinciGun", PlayerPrefs.GetInt("KacinciGun"));
             EncryptedPlayerPrefs.SetInt("isimyazildimi", 1);
@@ -26,6 +27,7 @@ public class GuncellemeProblemiSil : MonoBehaviour {
             // Statics are read back from encrypted storage so the running game matches what was
             // just saved.
             GameManager._Crystal = EncryptedPlayerPrefs.GetInt("CRYSTAL");
+            GameManager._Para = EncryptedPlayerPrefs.GetInt("PARA");
             GameManager.Fan = EncryptedPlayerPrefs.GetInt("PlayerFan");
             GameManager._Level = EncryptedPlayerPrefs.GetInt("Level");
             EncryptedPlayerPrefs.SetString("PlayerName", PlayerPrefs.GetString("PlayerName"));

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class lvlCheker : MonoBehaviour
 {
-    public static bool checker = false;
+    bool checker = false;
     Button _hang;
     public int level;
     public GameObject _leveltext;
