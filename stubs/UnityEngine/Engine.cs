@@ -173,6 +173,7 @@ namespace UnityEngine
                 DestroyNow(d.Key);
             }
             if (nextScene != null) LoadNow();
+            PlayerPrefs.Save();
         }
 
         /// <summary>Runs frames of the given step until the given time has passed.</summary>

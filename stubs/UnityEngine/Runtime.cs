@@ -62,10 +62,15 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
     }
 
-    /// <summary>PlayerPrefs: a key/value store saved to a file (UNITY_PREFS, or prefs.json in the working folder).</summary>
+    /// <summary>
+    /// PlayerPrefs: a key/value store saved to a file (UNITY_PREFS, or prefs.json in the working
+    /// folder) at the end of each frame, on Reload and when the process ends.
+    /// </summary>
     public static class PlayerPrefs
     {
         static Dictionary<string, object> values;
+        static bool dirty;
+        static PlayerPrefs() { AppDomain.CurrentDomain.ProcessExit += (s, e) => Save(); }
         public static string FilePath = Environment.GetEnvironmentVariable("UNITY_PREFS") ?? "prefs.json";
 
         static Dictionary<string, object> Values
@@ -87,10 +92,12 @@ namespace UnityEngine
         }
 
         /// <summary>Forgets the values held in memory, so that the next read loads the file again (a restart).</summary>
-        public static void Reload() { values = null; }
+        public static void Reload() { Save(); values = null; }
 
-        static void Save()
+        internal static void Save()
         {
+            if (!dirty) return;
+            dirty = false;
             File.WriteAllLines(FilePath, Values.Select(kv => Uri.EscapeDataString(kv.Key) + "\t" + (kv.Value is int ? "i" : kv.Value is float ? "f" : "s") + "\t" +
                 Uri.EscapeDataString(Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture))));
         }
@@ -100,11 +107,10 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public static float GetFloat(string key) { return Get(key, 0f); }
         public static string GetString(string key) { return Get(key, ""); }
-        public static void SetInt(string key, int value) { Values[key] = value; Save(); }
-        public static void SetFloat(string key, float value) { Values[key] = value; Save(); }
-        public static void SetString(string key, string value) { Values[key] = value ?? ""; Save(); }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
+        public static void SetInt(string key, int value) { Values[key] = value; dirty = true; }
+        public static void SetFloat(string key, float value) { Values[key] = value; dirty = true; }
+        public static void SetString(string key, string value) { Values[key] = value ?? ""; dirty = true; }
+        public static void DeleteAll() { Values.Clear(); dirty = true; Save(); }
     }
 
     public enum SystemLanguage { English, Russian, Turkish, Spanish, Unknown }
