@@ -191,7 +191,7 @@ public class BlackEmailManager : MonoBehaviour {
 			Destroy (gameObject);
 			// The destroyed mail is still child 0 until the frame ends, so index 1 is the next
 			// mail.
-			_inbox.transform.GetChild(1).gameObject.SetActive(true);
+			if (_inbox.transform.childCount > 1) _inbox.transform.GetChild(1).gameObject.SetActive(true);
 		}
 
 
@@ -220,7 +220,7 @@ public class BlackEmailManager : MonoBehaviour {
 	void Baslikbul()
 	{
 		_baslik.text = "Very Deep Weeb / ##401" + sanspayi.ToString();
-		EncryptedPlayerPrefs.SetInt("MailType", 7);
+		emailtype = 7;
 	}
 	
 	void GunAyarla()

@@ -138,7 +138,7 @@ public class EmailDBManagerSelf : MonoBehaviour
             // Destroy takes effect at the end of the frame, so the next line still runs. It
             // reveals the inbox's child 1.
             Destroy(this.gameObject);
-            (_inbox).transform.GetChild(1).gameObject.SetActive(true);
+            if (_inbox.transform.childCount > 1) (_inbox).transform.GetChild(1).gameObject.SetActive(true);
         }
     }
     void  CloseClick()

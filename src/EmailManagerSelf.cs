@@ -178,6 +178,7 @@ public class EmailManagerSelf : MonoBehaviour
             EncryptedPlayerPrefs.SetInt("SonisParasi", parasiUpgile);
             EncryptedPlayerPrefs.SetInt("SonisUniti", parasi);
             EncryptedPlayerPrefs.SetString("SonBaslik", _baslik.text.ToString());
+            EncryptedPlayerPrefs.SetInt("MailType", emailtype);
             Emailinbox.isSayisi--;
             EncryptedPlayerPrefs.SetInt("isMailSayisi", Emailinbox.isSayisi);
             GameManager.isAlindimi = true;
@@ -232,7 +233,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (thisemail == -1)
         {
             Destroy(this.gameObject);
-            (_inbox).transform.GetChild(1).gameObject.SetActive(true);
+            if (_inbox.transform.childCount > 1) (_inbox).transform.GetChild(1).gameObject.SetActive(true);
         }
         if (thisemail != -1)
         {
@@ -262,15 +263,14 @@ public class EmailManagerSelf : MonoBehaviour
 
 
     /// <summary>
-    /// Each call overwrites "MailType", so the most recently created offer's category is the one
-    /// stored.
+    /// Keeps this offer's category in emailtype; YesClick saves it as "MailType".
     /// </summary>
     void Baslikbul()
     {
         if (baslik == 1)
         {
             _baslik.text = "Game Develop";
-            EncryptedPlayerPrefs.SetInt("MailType", 1);
+            emailtype = 1;
 
             if (randomyazi ==1 )
             {
@@ -288,7 +288,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 2)
         {
             _baslik.text = "2D Design / Art";
-            EncryptedPlayerPrefs.SetInt("MailType", 2);
+            emailtype = 2;
 
             if (randomyazi == 1)
             {
@@ -306,7 +306,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 3)
         {
             _baslik.text = "GameDesign";
-            EncryptedPlayerPrefs.SetInt("MailType", 3);
+            emailtype = 3;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_3_1;
@@ -323,7 +323,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 4)
         {
             _baslik.text = "Modelling";
-            EncryptedPlayerPrefs.SetInt("MailType", 4);
+            emailtype = 4;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_4_1;
@@ -340,7 +340,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 5)
         {
             _baslik.text = "Management";
-            EncryptedPlayerPrefs.SetInt("MailType", 5);
+            emailtype = 5;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_5_1;
@@ -357,7 +357,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 6)
         {
             _baslik.text = "Marketing";
-            EncryptedPlayerPrefs.SetInt("MailType", 6);
+            emailtype = 6;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_6_1;
@@ -374,7 +374,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 7)
         {
             _baslik.text = "Network Security";
-            EncryptedPlayerPrefs.SetInt("MailType", 7);
+            emailtype = 7;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_7_1;
@@ -391,7 +391,7 @@ public class EmailManagerSelf : MonoBehaviour
         if (baslik == 8)
         {
             _baslik.text = "Web Design";
-            EncryptedPlayerPrefs.SetInt("MailType", 8);
+            emailtype = 8;
             if (randomyazi == 1)
             {
                 Yazi.text = Lang.Get.isMaili_8_1;

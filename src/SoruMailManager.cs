@@ -122,7 +122,7 @@ public class SoruMailManager : MonoBehaviour {
 			if(thisemail==-1)
 			{
 					Destroy(gameObject);
-					_inbox.transform.GetChild(1).gameObject.SetActive(true);
+					if (_inbox.transform.childCount > 1) _inbox.transform.GetChild(1).gameObject.SetActive(true);
 			}
 		
 			if(thisemail!=-1){

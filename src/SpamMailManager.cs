@@ -95,7 +95,7 @@ public class SpamMailManager : MonoBehaviour {
             if (thisemail == -1)
             {
                 Destroy(gameObject);
-                _inbox.transform.GetChild(1).gameObject.SetActive(true);
+                if (_inbox.transform.childCount > 1) _inbox.transform.GetChild(1).gameObject.SetActive(true);
 
             }
 
@@ -128,7 +128,7 @@ public class SpamMailManager : MonoBehaviour {
                 if (thisemail == -1)
                 {
                     Destroy(gameObject);
-                    _inbox.transform.GetChild(1).gameObject.SetActive(true);
+                    if (_inbox.transform.childCount > 1) _inbox.transform.GetChild(1).gameObject.SetActive(true);
                 }
 
                 if (thisemail != -1)
