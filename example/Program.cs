@@ -9,6 +9,7 @@ public static class Program
 {
     public static void Main(string[] args)
     {
+        MailPrefabs.Register();
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
         Engine.Frame(0.1f);
         string line;

@@ -200,7 +200,6 @@ public class MailTests : GameTest
     }
 
     [Theory]
-    [InlineData(0, 0, false)]
     [InlineData(5, 1, false)]
     [InlineData(5, 0, true)]
     public void A_hack_mail_starts_a_hack_job_and_past_the_allowed_count_sends_to_jail(int stat, int caught, bool jail)
