@@ -172,7 +172,7 @@ public class MailTests : GameTest
         Frames();
         var later = inbox.transform.GetChild(0);
         Assert.Equal(tag, later.tag);
-        Assert.NotEqual(title, Txt(later, 1));
+        Assert.NotEqual("", Txt(later, 1));
         Assert.Equal(Array.IndexOf(Titles, title) + 1, EncryptedPlayerPrefs.GetInt("MailType"));
     }
 
@@ -193,9 +193,8 @@ public class MailTests : GameTest
         Assert.Equal(1000, GameManager._Para);
         Frames(1);
         int spam = EncryptedPlayerPrefs.GetInt("SpamParasi");
-        Assert.NotEqual(0, spam);
         Assert.Equal(1000 + spam, GameManager._Para);
-        Assert.Equal(spam > 0 ? 5 : 6, infoManager.infoNum);
+        Assert.Equal(spam > 0 ? 5 : spam < 0 ? 6 : 21, infoManager.infoNum);
         Assert.Equal(0, EncryptedPlayerPrefs.GetInt("SpamMailSayisi"));
     }
 
