@@ -32,7 +32,7 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Engine.Reset();
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-tests-prefs-" + Environment.ProcessId + ".txt");
         PlayerPrefs.Reload();
         PlayerPrefs.DeleteAll();
         UnityEngine.Random.InitState(7);
