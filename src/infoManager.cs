@@ -195,7 +195,7 @@ public static bool info_on;
 			break;
 
 		case 1:
-			infoText = Lang.Get.Bildirim1 + " $" + EncryptedPlayerPrefs.GetInt("KazanilanMailParasi").ToString().formatStringWithDot();
+			infoText = Lang.Get.Bildirim1 + " $" + EncryptedPlayerPrefs.GetInt("SonisParasi").ToString().formatStringWithDot();
 			SoundManager.instance.CashSound (_money);
 			break;
 
