@@ -103,7 +103,7 @@ public class GameManager : MonoBehaviour
         if (EgitimYapiliyor == true)
         {
             artici = EncryptedPlayerPrefs.GetInt("ArticiSave");
-            isilerleme.maxValue = EncryptedPlayerPrefs.GetInt("SonEgitimFiyati") * EncryptedPlayerPrefs.GetInt("EgitimNumarasi");
+            isilerleme.maxValue = EncryptedPlayerPrefs.GetInt("SonEgitimFiyati") / 3 * EncryptedPlayerPrefs.GetInt("EgitimNumarasi");
         }
         TouchPoint = EncryptedPlayerPrefs.GetInt("TouchPoint");
         if (EncryptedPlayerPrefs.GetInt("GameDevEgitimNumarasi") == 0) { EncryptedPlayerPrefs.SetInt("GameDevEgitimNumarasi", 1); }
