@@ -117,6 +117,7 @@ public class GunveSaat : MonoBehaviour
                 GameManager.Hacked = true;
                 hackday = 0;
                 EncryptedPlayerPrefs.SetInt("HackDay", hackday);
+                EncryptedPlayerPrefs.SetInt("Hacked", 1);
             }
             else
             {
