@@ -148,6 +148,18 @@ public class MainScreenTests : GameTest
     }
 
     [Fact]
+    public void A_reload_keeps_a_running_training_bar_where_it_was()
+    {
+        EncryptedPlayerPrefs.SetInt("SonEgitimFiyati", 30);
+        EncryptedPlayerPrefs.SetInt("EgitimNumarasi", 1);
+        EncryptedPlayerPrefs.SetInt("ArticiSave", 5);
+        GameManager.isAlindimi = GameManager.EgitimYapiliyor = true;
+        Screen();
+        Assert.Equal(10, gm.isilerleme.maxValue);
+        Assert.Equal(5, gm.isilerleme.value);
+    }
+
+    [Fact]
     public void Cancelling_asks_first_then_drops_the_running_job()
     {
         Screen();
@@ -197,11 +209,13 @@ public class MainScreenTests : GameTest
         GunveSaat.hackday = 10;
         Frames(0.2f);
         Assert.True(GameManager.Hacked);
+        Assert.Equal(1, EncryptedPlayerPrefs.GetInt("Hacked"));
         Assert.True(gm.HackPage.activeSelf);
         Assert.Equal(90, gm.HackSlider.value);
         Assert.True(fx._analog.enabled && fx._digital.enabled);
         for (int i = 0; i < 200 && GameManager.Hacked; i++) { work.Press(); Tap(1); }
         Assert.False(GameManager.Hacked);
+        Assert.Equal(0, EncryptedPlayerPrefs.GetInt("Hacked"));
         Assert.Equal("Trojan Found and Deleted", Notice());
         Assert.Equal(1000, GameManager._Para);
         Frames();
