@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class StartTests : GameTest
+{
+    GameManager gm;
+    GameObject prompt;
+    Emailinbox inbox;
+
+    /// <summary>Lays out Loading and the part of Sahne that the start touches, loads Loading and lets a second pass.</summary>
+    void Launch()
+    {
+        Engine.RegisterScene("Loading", () =>
+        {
+            var sound = Add<SoundManager>("SoundManager");
+            sound.musicSource = sound.efxSource = sound.CashSource = sound.gameObject.AddComponent<AudioSource>();
+            Add<LoadingManager>("Loading");
+        });
+        Engine.RegisterScene("Sahne", () =>
+        {
+            gm = Add<GameManager>("GameManager");
+            prompt = gm._SetNameUi = Obj("SetName");
+            var name = prompt.AddComponent<isimGirisi>();
+            name._isim = Add<InputField>("NameInput", prompt);
+            Add<Button>("NameOk", prompt).onClick.AddPersistentListener(name, "isimKaydet");
+            prompt.SetActive(false);
+            gm.isilerleme = Add<Slider>("JobBar");
+            gm.isilerleme.maxValue = 10000;
+            gm.FireChar1 = Obj("FireChar");
+            gm.FireBar = Obj("FireBar");
+            Obj("MainKarakter0", null, typeof(Animator));
+            Obj("Clock", null, typeof(Experience));
+            inbox = Add<Emailinbox>("Email");
+        });
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
+        Engine.LoadNow();
+        Frames(1f);
+    }
+
+    /// <summary>A new start of the program: what was saved stays, the rest is gone.</summary>
+    void Restart()
+    {
+        Assert.Empty(Engine.Errors);
+        Engine.Reset();
+        PlayerPrefs.Reload();
+        var initial = (List<(FieldInfo, object)>)typeof(GameTest).GetField("initial", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        foreach (var (field, value) in initial) field.SetValue(null, value);
+        Launch();
+    }
+
+    [Fact]
+    public void First_launch_starts_fresh_and_asks_the_name_once()
+    {
+        Launch();
+        Assert.Equal("Sahne", Engine.LoadedScene);
+        Assert.Equal(1000, GameManager._Para);
+        Assert.Equal(1, GameManager._Level);
+        Assert.Equal(550, GameManager._MaxExp);
+        Assert.Equal(6, inbox.transform.childCount);
+        Assert.Equal(1, EncryptedPlayerPrefs.GetInt("OyunailkGirismi"));
+        Assert.True(prompt.activeSelf);
+
+        GameObject.Find("NameInput").GetComponent<InputField>().text = "Ada";
+        GameObject.Find("NameOk").GetComponent<Button>().Press();
+        Assert.False(prompt.activeSelf);
+        Assert.Equal(1, GameManager.isim_Girilmismi);
+        Assert.Equal("Ada", EncryptedPlayerPrefs.GetString("PlayerName"));
+
+        Restart();
+        Assert.Equal("Sahne", Engine.LoadedScene);
+        Assert.False(prompt.activeSelf);
+        Assert.Equal(1, GameManager.isim_Girilmismi);
+    }
+
+    [Fact]
+    public void Restart_resumes_money_level_the_running_job_mails_and_skills()
+    {
+        Launch();
+        // What the shop, the inbox, a spam mail and the trainings save while playing.
+        EncryptedPlayerPrefs.SetString("YeniPara", "4321");
+        EncryptedPlayerPrefs.SetInt("isMailSayisi", 4);
+        EncryptedPlayerPrefs.SetInt("SpamMailSayisi", 2);
+        EncryptedPlayerPrefs.SetInt("HackMailSayisi", 1);
+        EncryptedPlayerPrefs.SetInt("MarketingSkill", 3);
+        EncryptedPlayerPrefs.SetInt("ktoMachines", 5);
+        EncryptedPlayerPrefs.SetInt("Sm4ilsF1lt3r", 30);
+        EncryptedPlayerPrefs.SetInt("GuideTaken4", 1);
+        // A level up, then a mail job accepted (as its Yes saves it) and tapped three times.
+        GameManager._Exp = 600;
+        Frames(0.5f);
+        EncryptedPlayerPrefs.SetInt("SonisUniti", 100);
+        EncryptedPlayerPrefs.SetInt("isAlindimi", 1);
+        EncryptedPlayerPrefs.SetInt("EmailAlindimi", 1);
+        GameManager.isAlindimi = GameManager.EmailAlindimi = true;
+        for (int i = 0; i < 3; i++) gm.TouchScreen();
+
+        Restart();
+        Assert.Equal(4321, GameManager._Para);
+        Assert.Equal(2, GameManager._Level);
+        Assert.Equal(1100, GameManager._MaxExp);
+        Assert.Equal(10, GameManager._Crystal);
+        Assert.True(GameManager.isAlindimi && GameManager.EmailAlindimi);
+        Assert.Equal(3, gm.isilerleme.value);
+        Assert.Equal(40, gm.isilerleme.maxValue);
+        Assert.Equal(7, inbox.transform.childCount);
+        Assert.Equal((4, 2, 1), (Emailinbox.isSayisi, Emailinbox.SpamSayisi, Emailinbox.HackSayisi));
+        Assert.Equal((3, 5, 30), (Player.MarketinSkill, Player.AutoClickerSkill, Player.SpamFilterSkill));
+        Assert.Equal(1, GuideCreator.GuideBitti);
+        Assert.Equal(1, GameManager.sonappid);
+    }
+}
