@@ -1,22 +1,86 @@
 using System;
+using System.Globalization;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The start: does Unity's part and no more. It lays out the scenes that the scripts look up,
-/// loads Loading and runs frames, reading commands from standard input.
+/// loads Loading and runs frames, reading commands from standard input:
+/// tap | press &lt;object name&gt; | type &lt;text&gt; (into the name prompt) | wait &lt;seconds&gt;.
+/// PlayerPrefs are kept in a file (UNITY_PREFS, or prefs.json here), so a second run resumes.
 /// </summary>
 public static class Program
 {
+    static string notice = "";
+    static int errors;
+
     public static void Main(string[] args)
     {
+        Layout.Register();
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
-        Engine.Frame(0.1f);
+        Engine.LoadNow();
+        for (int i = 0; i < 3; i++) Step();
+        Show();
         string line;
         while ((line = Console.ReadLine()) != null)
         {
             var parts = line.Trim().Split(' ', 2);
-            if (parts[0] == "wait" && parts.Length > 1) Engine.Run(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
-            Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal);
+            var arg = parts.Length > 1 ? parts[1].Trim() : "";
+            try
+            {
+                switch (parts[0])
+                {
+                    case "tap": Press("WorkArea"); break;
+                    case "press": Press(arg); break;
+                    case "type":
+                        var field = GameObject.Find("NameInput");
+                        if (field == null) Console.WriteLine("no open input field"); else field.GetComponent<InputField>().text = arg;
+                        break;
+                    case "wait":
+                        for (float t = float.Parse(arg, CultureInfo.InvariantCulture); t > 1e-4f; t -= 0.1f) Step();
+                        break;
+                    case "": break;
+                    default: Console.WriteLine("commands: tap | press <object name> | type <text> | wait <seconds>"); break;
+                }
+            }
+            catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+            Step();
+            Show();
         }
+    }
+
+    /// <summary>One frame, then the newest notice is noted (a notice stays three seconds).</summary>
+    static void Step()
+    {
+        Engine.Frame(0.1f);
+        var notices = GameObject.Find("infoManager");
+        if (notices != null && notices.transform.childCount > 0)
+            notice = notices.transform.GetChild(notices.transform.childCount - 1).GetChild(0).GetComponent<Text>().text;
+    }
+
+    static void Press(string name)
+    {
+        var go = GameObject.Find(name);
+        var button = go == null ? null : go.GetComponent<Button>();
+        if (button == null) Console.WriteLine("no button " + name + " on screen");
+        else button.Press();
+    }
+
+    static void Show()
+    {
+        foreach (var e in Engine.Errors.Skip(errors)) Console.Error.WriteLine("script error: " + e.Message + e.StackTrace.Split('\n').LastOrDefault(l => l.Contains(" at ")));
+        errors = Engine.Errors.Count;
+        Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal + "  level " + GameManager._Level
+            + "  exp " + GameManager._Exp + "/" + GameManager._MaxExp + "  day " + GunveSaat.DailyGun + " hour " + GunveSaat.saat_int
+            + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice);
+    }
+
+    static string Job()
+    {
+        var gm = GameObject.Find("GameManager");
+        if (!GameManager.isAlindimi || gm == null) return "";
+        var bar = gm.GetComponent<GameManager>().isilerleme;
+        return "  job " + bar.value + "/" + bar.maxValue;
     }
 }
