@@ -20,7 +20,7 @@ public static class Program
         Layout.Register();
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
         Engine.LoadNow();
-        for (int i = 0; i < 3; i++) Step();
+        for (int i = 0; i < 10; i++) Step();
         Show();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -73,7 +73,8 @@ public static class Program
         errors = Engine.Errors.Count;
         Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal + "  level " + GameManager._Level
             + "  exp " + GameManager._Exp + "/" + GameManager._MaxExp + "  day " + GunveSaat.DailyGun + " hour " + GunveSaat.saat_int
-            + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice);
+            + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice
+            + (GameObject.Find("SetName") != null ? "  [name prompt open: type <name>, press NameOk]" : ""));
     }
 
     static string Job()
