@@ -16,10 +16,8 @@ public class LoadingManager : MonoBehaviour
         if (EncryptedPlayerPrefs.GetString("YeniPara") == "")
         {
             EncryptedPlayerPrefs.SetString("YeniPara", "1000");
-            EncryptedPlayerPrefs.SetInt("PARA", 1000);
             EncryptedPlayerPrefs.SetInt("Level", 1);
             EncryptedPlayerPrefs.SetInt("MaxExp", 550);
-            EncryptedPlayerPrefs.SetInt("Exp", 0);
             EncryptedPlayerPrefs.SetInt("isMailSayisi", 6);
         }
 
