@@ -10,7 +10,7 @@ public class StartTests : GameTest
     GameObject prompt;
     Emailinbox inbox;
 
-    /// <summary>Lays out Loading and the part of Sahne that the start touches, loads Loading and lets a second pass.</summary>
+    /// <summary>Lays out Loading and the part of Sahne that the start touches, loads Loading and runs a second of frames.</summary>
     void Launch()
     {
         Engine.RegisterScene("Loading", () =>
