@@ -107,8 +107,8 @@ public class AppOneListed : MonoBehaviour
             GameManager.Fan = GameManager.Fan + GameManager._Level * (ReklamSayisi + 1);
             EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
             string SaveLoad1 = "GiderlerApp" + appid.ToString();
-            // Throws if the saved expense string is missing or not a number; AppSystem seeds it
-            // with "0" on first run.
+            // Throws if the saved expense string is missing or not a number; GameManager saves the
+            // development cost there when the game is released.
             double Mevcutgiderler = double.Parse(EncryptedPlayerPrefs.GetString(SaveLoad1));
             double yenigiderler = Mevcutgiderler +ReklamFiyati;
             EncryptedPlayerPrefs.SetString(SaveLoad1, yenigiderler.ToString());
