@@ -108,7 +108,7 @@ public class AppOneListed : MonoBehaviour
             EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
             string SaveLoad1 = "GiderlerApp" + appid.ToString();
             // Throws if the saved expense string is missing or not a number; GameManager saves the
-            // development cost there when the game is released.
+            // development cost there at release, and AppSystem seeds "0" where none was saved.
             double Mevcutgiderler = double.Parse(EncryptedPlayerPrefs.GetString(SaveLoad1));
             double yenigiderler = Mevcutgiderler +ReklamFiyati;
             EncryptedPlayerPrefs.SetString(SaveLoad1, yenigiderler.ToString());

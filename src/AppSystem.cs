@@ -45,13 +45,14 @@ public class AppSystem : MonoBehaviour
         ReklamLoad = "ReklamGucuApp" + appid.ToString();
 
         // Seeds every saved stat with "0" the first time so the later double.Parse calls do not
-        // throw on empty data; the expense keeps the development cost GameManager saved.
+        // throw on empty data; an expense GameManager saved (the development cost) is kept.
         if (EncryptedPlayerPrefs.GetInt("AppHosgel" + appid.ToString()) == 0){
             EncryptedPlayerPrefs.SetString(ReklamLoad, "0");
             EncryptedPlayerPrefs.SetString(GelirlerLoad, "0");
             EncryptedPlayerPrefs.SetString(OnlineLoad, "0");
             EncryptedPlayerPrefs.SetString(indirenlerLoad, "0");
             EncryptedPlayerPrefs.SetString(ReviewsLoad, "0");
+            if (EncryptedPlayerPrefs.GetString(GiderLoad) == string.Empty) EncryptedPlayerPrefs.SetString(GiderLoad, "0");
             EncryptedPlayerPrefs.SetFloat("StarsApp" + appid.ToString(),0f);
             EncryptedPlayerPrefs.SetInt("AppHosgel" + appid.ToString(), 1);
         }

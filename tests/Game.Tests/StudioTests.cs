@@ -322,6 +322,7 @@ public class StudioTests : GameTest
         GameManager.sonappid = 2;
         Frames();
         Assert.Equal(2, GameObject.Find("AppSystems").transform.childCount);
+        Assert.Equal("0", EncryptedPlayerPrefs.GetString("GiderlerApp1"));
 
         Application.LoadLevel("Sahne");
         Frames(0.5f);
