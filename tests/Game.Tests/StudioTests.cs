@@ -320,7 +320,7 @@ public class StudioTests : GameTest
         Assert.Equal("800", EncryptedPlayerPrefs.GetString("GiderlerApp0"));
 
         GameManager.sonappid = 2;
-        Frames();
+        Frames(0.2f);
         Assert.Equal(2, GameObject.Find("AppSystems").transform.childCount);
         Assert.Equal("0", EncryptedPlayerPrefs.GetString("GiderlerApp1"));
 
