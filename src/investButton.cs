@@ -135,7 +135,7 @@ public class investButton : MonoBehaviour
                 {
                     UpgradeSayisi = EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1;
                     // The level is saved before the price is charged. Everything after this line
-                    // uses the new level.
+                    // but the charge uses the new level.
                     EncryptedPlayerPrefs.SetInt("invest" + investkac + "upgrade", UpgradeSayisi);
                     // Shows the price of the following upgrade, which is daily x new level x 3.
                     upgradeFiyat.text = "$" + ExtensionMethod.formatStringWithDot(investSystem.invest11Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3);
@@ -143,11 +143,9 @@ public class investButton : MonoBehaviour
 
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    // The amount charged uses the level already incremented above, so it is one
-                    // level higher than the price that passed the check. For example, with daily
-                    // 400 going from level 2 to level 3, the check uses 2400 but 3600 is charged.
-                    // Because of this, money can go below zero.
-                    GameManager._Para -= investSystem.invest11Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    // The amount charged is the price that passed the check, at the level before
+                    // the increment: with daily 400 going from level 2 to level 3, 2400.
+                    GameManager._Para -= investSystem.invest11Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     // Fans grow by the fan field x the last randomize roll. This adds nothing when
                     // randomize is still 0.
@@ -171,7 +169,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest10Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest10Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -191,7 +189,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest9Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest9Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -211,7 +209,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest8Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest8Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -232,7 +230,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest7Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest7Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                 }
                 else
@@ -250,7 +248,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest6Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest6Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -270,7 +268,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest5Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest5Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -290,7 +288,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest4Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest4Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -310,7 +308,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest3Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest3Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                 }
                 else
@@ -328,7 +326,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest2Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest2Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -348,7 +346,7 @@ public class investButton : MonoBehaviour
                     upgradeyazisi.text = "Upgrade your " + yerinismi + " Earn Daily " + (EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") + 1) + "x";
                     UpgEffect.SetActive(true);
                     _UpgSayfasi.SetActive(false);
-                    GameManager._Para -= investSystem.invest1Daily * EncryptedPlayerPrefs.GetInt("invest" + investkac + "upgrade") * 3;
+                    GameManager._Para -= investSystem.invest1Daily * (UpgradeSayisi - 1) * 3;
                     EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
                     GameManager.Fan = GameManager.Fan + fan * randomize;
                     EncryptedPlayerPrefs.SetString("PlayerFan", GameManager.Fan.ToString());
@@ -627,9 +625,6 @@ public class investButton : MonoBehaviour
             {
                 GameManager._Para = GameManager._Para - investDailyKac * 25;
                 EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
-                // Fans are reloaded from the save before adding, but with GetInt, while every
-                // write here stores them using SetString.
-                GameManager.Fan = EncryptedPlayerPrefs.GetInt("PlayerFan");
                 // The fan gain uses the randomize value rolled when the bubble opened in
                 // investOpen.
                 GameManager.Fan = GameManager.Fan + fan * randomize;
