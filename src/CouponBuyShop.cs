@@ -117,9 +117,8 @@ public class CouponBuyShop : MonoBehaviour
     {
         yield return new WaitForSeconds(0.3f);
 
-        // The price on load uses /60, while Upgrade uses /90, so after a reload the price jumps.
-        // Example: kupon 600 with 3 upgrades gives 630 here and 620 in Upgrade.
-        upgradefiyati = ((kupon * upgradekac) / 60)+kupon;
+        // Same price rule as Upgrade, so a reload shows the price seen before it.
+        upgradefiyati = ((kupon * upgradekac) / 90)+kupon;
 
         yield return new WaitForSeconds(0.2f);
     

@@ -86,6 +86,10 @@ public class GiftBox : MonoBehaviour
 	{
 		this.rewardUI.SetActive(true);
 		BackgroundAktif.Aktif = true;
+		// The gift is paid in crystals and saved at once, like the other crystal rewards.
+		GameManager._Crystal += reward;
+		EncryptedPlayerPrefs.SetInt("CRYSTAL", GameManager._Crystal);
+		infoManager.information(17);
 	}
 
 	public void HideRewardUI()

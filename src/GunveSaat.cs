@@ -79,6 +79,13 @@ public class GunveSaat : MonoBehaviour
     int appsimdiki;
     void GunSaat()
     {
+        // The mail booster adds the player's level to every mail-job tap for 120 seconds.
+        if (MailBoosterActive)
+        {
+            MailBoosterTime = MailBoosterTime + Time.deltaTime;
+            MailBoosterSpeed = GameManager._Level;
+            if (MailBoosterTime >= 120) { MailBoosterActive = false; MailBoosterSpeed = 0; }
+        }
        
             saat = saat + Time.deltaTime;
             timerpsiko = timerpsiko + Time.deltaTime;
