@@ -256,7 +256,7 @@ public class itemSahneAyarlamasi : MonoBehaviour
                 hackbox3.SetActive(false);
                 break;
             default:
-                ekran1.SetActive(true);
+                hackbox1.SetActive(true);
                 break;
         }
         // From tier 2 up, two drone objects are active at once: tier n shows drone(n-1) and
