@@ -26,19 +26,19 @@ public class GenelShoppingRules : MonoBehaviour
         }
         if (GameManager._Para > 1000000)
         {
-            var j = GameManager._Para.ToString();
+            var j = ((ulong)GameManager._Para).ToString();
              param = ExtensionMethod.formatStringWithDot(j);
             PARA.text = param.Substring(0,5) +" M";
         }
         if (GameManager._Para > 1000000000)
         {
-            var j = GameManager._Para.ToString();
+            var j = ((ulong)GameManager._Para).ToString();
             param = ExtensionMethod.formatStringWithDot(j);
             PARA.text = param.Substring(0, 4) + " B";
         }
         if (GameManager._Para > 1000000000000)
         {
-            var j = GameManager._Para.ToString();
+            var j = ((ulong)GameManager._Para).ToString();
             param = ExtensionMethod.formatStringWithDot(j);
             PARA.text = param.Substring(0, 4) + " T";
         }
