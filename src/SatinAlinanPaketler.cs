@@ -82,6 +82,11 @@ public class SatinAlinanPaketler : MonoBehaviour {
         _altyazitext.text = Altyazi;
         _birimtext.text = Birim1;
         _birim2text.text = Birim2;
+        // Entries of none of the three kinds (services) stay buyable through SatinAlButton.
+        if (!DontForget && !Esyadir && !Machines)
+        {
+            Satinal.onClick.AddListener(SatinAlButton);
+        }
         if (DontForget)
         {
             // The owned flag is keyed by the sibling index, so reordering entries under the parent
