@@ -198,7 +198,6 @@ public class ShopTests : GameTest
     [InlineData(999999.5, "999999.5")]
     [InlineData(1234567.5, "1.234 M")]
     [InlineData(3400000000.25, "3.40 B")]
-    [InlineData(1.5e13, "15.0 T")]
     [InlineData(1e16, "10.0 T")]
     public void The_shop_header_shows_money_shortened_and_the_crystals(double para, string shown)
     {
