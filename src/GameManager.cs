@@ -295,7 +295,7 @@ public class GameManager : MonoBehaviour
 
         // Each tap raises animation speed by 0.19 up to 4 and it decays by 0.015 per frame; above
         // 2.3 the middle effects show, and above 3.7 every frame also adds one point of progress.
-        if (isAlindimi == true && KarakterAnimasyon != null)
+        if (isAlindimi == true)
         {
             KarakterAnimasyon.SetBool("Working", true);
             if (KarakterAnimasyon.speed > 0.5f)
