@@ -191,8 +191,8 @@ public class BottomButtons : MonoBehaviour {
 
 	public void TimerOpen()
 	{
-		// When the stored ZmnTommy value is 3 this does nothing, not even the click sound.
-		if(EncryptedPlayerPrefs.GetInt("ZmnTommy") != 3)
+		// At the top day speed (ZmnTommy 4, as GunUpgrade caps it) this does nothing, not even the click sound.
+		if(EncryptedPlayerPrefs.GetInt("ZmnTommy") != 4)
 		{	
 			SoundManager.instance.RandomizeSfx(_click);
 			BackgroundAktif.Aktif = true;

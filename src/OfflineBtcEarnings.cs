@@ -81,18 +81,17 @@ public class OfflineBtcEarnings : MonoBehaviour {
         {
             EncryptedPlayerPrefs.SetInt("CollectEdildi", 0);
             startTime = Convert.ToDateTime(EncryptedPlayerPrefs.GetString("timesaved"));
-            // Only the Minutes part is used, so whole hours and days away add nothing; 2 hours 7
-            // minutes counts as 7.
+            // All the minutes away count, whole hours and days too; 2 hours 7 minutes counts as 127.
             currentTime = startTime - _phptimeConverted;
-            if (currentTime.Minutes < 0)
+            if (currentTime.TotalMinutes < 0)
             {
                 // Integer division runs left to right: 7 minutes with OfflineEarningsBtc 440 gives
                 // 7/3 = 2, 440/22 = 20, so 40.
-                hesaplama = currentTime.Minutes / 3 * (-1) * (OfflineEarningsBtc / 22);
+                hesaplama = (int)currentTime.TotalMinutes / 3 * (-1) * (OfflineEarningsBtc / 22);
             }
-            if (currentTime.Minutes > 0)
+            if (currentTime.TotalMinutes > 0)
             {
-                hesaplama = currentTime.Minutes / 3 * (OfflineEarningsBtc / 22);
+                hesaplama = (int)currentTime.TotalMinutes / 3 * (OfflineEarningsBtc / 22);
             }
             _parasi.text = hesaplama.ToString().formatStringWithDot() + "btc";
             // The collect area shows only for at least one whole unit.
