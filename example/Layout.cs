@@ -117,8 +117,9 @@ public static class Layout
 
         C<CharacterChooser>("Karakter");
         var clock = O("Clock");
-        clock.AddComponent<TimeSave>();
         clock.AddComponent<GunveSaat>();
+        clock.AddComponent<TimeSave>();
+        clock.AddComponent<investSystem>();
         clock.AddComponent<Experience>();
         clock.AddComponent<ExpandTimeSave>();
         C<infoManager>("infoManager");

@@ -17,6 +17,8 @@ public static class Program
 
     public static void Main(string[] args)
     {
+        // The time server that OfflineBtcEarnings asks is a local stand-in, reached as the proxy.
+        System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy(TimeServer.Start());
         Layout.Register();
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
         Engine.LoadNow();

@@ -52,7 +52,6 @@ public class LoadingManager : MonoBehaviour
         GameManager.MarketSliconBirim = EncryptedPlayerPrefs.GetInt("MarketSiliconBirim");
 
         GunveSaat.DailyGun = EncryptedPlayerPrefs.GetInt("KacinciGun");
-        GunveSaat.saat = EncryptedPlayerPrefs.GetInt("SaatKac");
         GunveSaat.hackday = EncryptedPlayerPrefs.GetInt("HackDay");
         GunUpgrade.Gunxnow = EncryptedPlayerPrefs.GetInt("ZmnTommy");
 

@@ -38,6 +38,12 @@ public abstract class GameTest : IDisposable
         UnityEngine.Random.InitState(7);
         Application.systemLanguage = SystemLanguage.English;
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        ResetStatics();
+    }
+
+    /// <summary>Puts the game's statics back at their initial values, as a new start of the program does.</summary>
+    protected static void ResetStatics()
+    {
         foreach (var (field, value) in initial) field.SetValue(null, value);
     }
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -31,7 +29,7 @@ public class StartTests : GameTest
             gm.isilerleme.maxValue = 10000;
             gm.FireChar1 = Obj("FireChar");
             gm.FireBar = Obj("FireBar");
-            Obj("MainKarakter0", null, typeof(Animator));
+            gm.KarakterAnimasyon = Add<Animator>("MainKarakter0");
             Obj("Clock", null, typeof(Experience));
             inbox = Add<Emailinbox>("Email");
         });
@@ -46,8 +44,7 @@ public class StartTests : GameTest
         Assert.Empty(Engine.Errors);
         Engine.Reset();
         PlayerPrefs.Reload();
-        var initial = (List<(FieldInfo, object)>)typeof(GameTest).GetField("initial", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        foreach (var (field, value) in initial) field.SetValue(null, value);
+        ResetStatics();
         Launch();
     }
 
