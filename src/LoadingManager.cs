@@ -30,8 +30,8 @@ public class LoadingManager : MonoBehaviour
         GameManager._Exp = EncryptedPlayerPrefs.GetInt("Exp");
         GameManager._MaxExp = EncryptedPlayerPrefs.GetInt("MaxExp");
         GameManager._MapPlace = EncryptedPlayerPrefs.GetInt("MapPlacement");
-        // App ids start at 1; the key is written only once a game is finished.
-        if (EncryptedPlayerPrefs.GetInt("SonAppid") > 0) { GameManager.sonappid = EncryptedPlayerPrefs.GetInt("SonAppid"); }
+        // The next app id; the games lists number their rows from 0, so a first launch starts at 0.
+        GameManager.sonappid = EncryptedPlayerPrefs.GetInt("SonAppid");
         GameManager.AktifOyun = EncryptedPlayerPrefs.GetInt("AktifOyun");
         GameManager.isim_Girilmismi = EncryptedPlayerPrefs.GetInt("isimyazildimi");
 

@@ -205,6 +205,16 @@ public class NavigationTests : GameTest
     public void Balloon_prestige_keeps_its_values_and_starts_the_next_map()
     {
         Engine.RegisterScene("MapBaloon", () => { Obj("TopCanvasStatic"); Add<BaloonResetLoad>("BaloonResetLoad"); });
+        Engine.RegisterScene("Loading", () => Add<LoadingManager>("Loading"));
+        GameObject map1 = null;
+        Engine.RegisterScene("Sahne", () =>
+        {
+            var maps = Obj("Arkaplan");
+            Obj("map0", maps).SetActive(false);
+            map1 = Obj("map1", maps);
+            map1.SetActive(false);
+            maps.AddComponent<ArkaplanAyarla>();
+        });
         GameManager._Para = 90000;
         GameManager._Crystal = 77;
         GameManager._Coupon = 40;
@@ -224,8 +234,8 @@ public class NavigationTests : GameTest
         Engine.LoadNow();
         Assert.Equal("MapBaloon", Engine.LoadedScene);
 
-        Frames(3f);
-        Assert.Equal("Loading", Engine.LoadedScene);
+        Frames(3.5f);
+        Assert.Equal("Sahne", Engine.LoadedScene);
         Assert.Equal(77, EncryptedPlayerPrefs.GetInt("CRYSTAL"));
         Assert.Equal("45", EncryptedPlayerPrefs.GetString("tarlaQ"));
         Assert.Equal("300", EncryptedPlayerPrefs.GetString("KarmaRp"));
@@ -239,15 +249,7 @@ public class NavigationTests : GameTest
         Assert.Equal(0, EncryptedPlayerPrefs.GetInt("itemBalon"));
         Assert.Equal(1, EncryptedPlayerPrefs.GetInt("Level"));
         Assert.Equal(1000, GameManager._Para);
-
-        // The start reads the map place back; the background shows the new map.
-        GameManager._MapPlace = EncryptedPlayerPrefs.GetInt("MapPlacement");
-        var maps = Obj("Arkaplan");
-        Obj("map0", maps).SetActive(false);
-        var map1 = Obj("map1", maps);
-        map1.SetActive(false);
-        maps.AddComponent<ArkaplanAyarla>();
-        Frames();
+        Assert.Equal((1, 77, 45L), (GameManager._MapPlace, GameManager._Crystal, GameManager._Coupon));
         Assert.True(map1.activeSelf);
     }
 

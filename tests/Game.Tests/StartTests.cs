@@ -85,6 +85,7 @@ public class StartTests : GameTest
         EncryptedPlayerPrefs.SetInt("ktoMachines", 5);
         EncryptedPlayerPrefs.SetInt("Sm4ilsF1lt3r", 30);
         EncryptedPlayerPrefs.SetInt("GuideTaken4", 1);
+        EncryptedPlayerPrefs.SetInt("SonAppid", 2);
         // A level up, then a mail job accepted (as its Yes saves it) and tapped three times.
         GameManager._Exp = 600;
         Frames(0.5f);
@@ -106,6 +107,6 @@ public class StartTests : GameTest
         Assert.Equal((4, 2, 1), (Emailinbox.isSayisi, Emailinbox.SpamSayisi, Emailinbox.HackSayisi));
         Assert.Equal((3, 5, 30), (Player.MarketinSkill, Player.AutoClickerSkill, Player.SpamFilterSkill));
         Assert.Equal(1, GuideCreator.GuideBitti);
-        Assert.Equal(1, GameManager.sonappid);
+        Assert.Equal(2, GameManager.sonappid);
     }
 }
