@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -70,6 +71,34 @@ public abstract class GameTest : IDisposable
     protected static T Add<T>(string name, GameObject parent = null) where T : Component
     {
         return Obj(name, parent).AddComponent<T>();
+    }
+
+    /// <summary>A button wired to a script's handler, as the scene's Inspector wires it.</summary>
+    protected static Button Btn(string name, UnityEngine.Object target, string method, GameObject parent = null)
+    {
+        var b = Add<Button>(name, parent);
+        b.onClick.AddPersistentListener(target, method);
+        return b;
+    }
+
+    /// <summary>The SoundManager with its three sources.</summary>
+    protected static SoundManager Sound()
+    {
+        var s = Add<SoundManager>("SoundManager");
+        s.efxSource = s.gameObject.AddComponent<AudioSource>();
+        s.musicSource = s.gameObject.AddComponent<AudioSource>();
+        s.CashSource = s.gameObject.AddComponent<AudioSource>();
+        return s;
+    }
+
+    /// <summary>The notice area with its "info/info" prefab, as the player sees it; hands back the newest notice's text.</summary>
+    protected static Func<string> Notices()
+    {
+        var prefab = Obj("info");
+        Obj("text", prefab, typeof(Text));
+        Engine.RegisterAsset("info/info", prefab);
+        var im = Add<infoManager>("infoManager").transform;
+        return () => im.childCount == 0 ? null : im.GetChild(im.childCount - 1).GetChild(0).GetComponent<Text>().text;
     }
 
     /// <summary>Runs frames for the given seconds.</summary>

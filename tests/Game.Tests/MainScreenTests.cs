@@ -12,10 +12,7 @@ public class MainScreenTests : GameTest
     /// <summary>The main screen as Sahne lays it out: GameManager and what it points at, the character, notices, the day clock, levels and the skills.</summary>
     void Screen()
     {
-        var sm = Add<SoundManager>("SoundManager");
-        sm.efxSource = sm.gameObject.AddComponent<AudioSource>();
-        sm.musicSource = sm.gameObject.AddComponent<AudioSource>();
-        sm.CashSource = sm.gameObject.AddComponent<AudioSource>();
+        Sound();
         var note = Obj("info");
         Obj("Text", note, typeof(Text));
         Engine.RegisterAsset("info/info", note);

@@ -18,31 +18,6 @@ public class MiningTests : GameTest
 {
     static Text T(string name) { return Add<Text>(name); }
 
-    static Button Btn(string name, UnityEngine.Object target, string method, GameObject parent = null)
-    {
-        var b = Add<Button>(name, parent);
-        b.onClick.AddPersistentListener(target, method);
-        return b;
-    }
-
-    static void Sound()
-    {
-        var s = Add<SoundManager>("SoundManager");
-        s.efxSource = s.gameObject.AddComponent<AudioSource>();
-        s.musicSource = s.gameObject.AddComponent<AudioSource>();
-        s.CashSource = s.gameObject.AddComponent<AudioSource>();
-    }
-
-    /// <summary>The notices as the player sees them; hands back the newest notice's text.</summary>
-    static Func<string> Notices()
-    {
-        var prefab = Obj("info");
-        Obj("text", prefab, typeof(Text));
-        Engine.RegisterAsset("info/info", prefab);
-        var im = Add<infoManager>("infoManager").transform;
-        return () => im.childCount == 0 ? null : im.GetChild(im.childCount - 1).GetChild(0).GetComponent<Text>().text;
-    }
-
     static UpgradeBtc Upgrader()
     {
         var up = Add<UpgradeBtc>("UpgradeBtc");

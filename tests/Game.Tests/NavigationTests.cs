@@ -7,30 +7,6 @@ public class NavigationTests : GameTest
 {
     static Text T(string name) { return Add<Text>(name); }
 
-    static Button Btn(string name, UnityEngine.Object target, string method)
-    {
-        var b = Add<Button>(name);
-        b.onClick.AddPersistentListener(target, method);
-        return b;
-    }
-
-    static void Sound()
-    {
-        var s = Add<SoundManager>("SoundManager");
-        s.efxSource = s.gameObject.AddComponent<AudioSource>();
-        s.musicSource = s.gameObject.AddComponent<AudioSource>();
-        s.CashSource = s.gameObject.AddComponent<AudioSource>();
-    }
-
-    static Func<string> Notices()
-    {
-        var prefab = Obj("info");
-        Obj("text", prefab, typeof(Text));
-        Engine.RegisterAsset("info/info", prefab);
-        var im = Add<infoManager>("infoManager").transform;
-        return () => im.childCount == 0 ? null : im.GetChild(im.childCount - 1).GetChild(0).GetComponent<Text>().text;
-    }
-
     /// <summary>Fills each unset object or component field with a new object of that name, as the scene wires it.</summary>
     static T Wire<T>(T mb) where T : Component
     {

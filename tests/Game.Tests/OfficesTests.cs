@@ -11,12 +11,9 @@ public class OfficesTests : GameTest
     GameObject info;
 
     /// <summary>SoundManager and the notice area with its "info/info" prefab.</summary>
-    void Notices()
+    void NoticeArea()
     {
-        var s = Add<SoundManager>("Sound");
-        s.efxSource = s.gameObject.AddComponent<AudioSource>();
-        s.musicSource = s.gameObject.AddComponent<AudioSource>();
-        s.CashSource = s.gameObject.AddComponent<AudioSource>();
+        Sound();
         info = Obj("info", null, typeof(infoManager));
         var prefab = Obj("info", null, typeof(infoSelf));
         Obj("text", prefab, typeof(Text));
@@ -238,7 +235,7 @@ public class OfficesTests : GameTest
     {
         investButton b = null;
         Engine.RegisterScene("invest", () => b = Business(2, 3));
-        Notices();
+        NoticeArea();
         GameManager._Para = 60000;
         GameManager.Fan = 500;
         EncryptedPlayerPrefs.SetString("PlayerFan", "500");
@@ -269,7 +266,7 @@ public class OfficesTests : GameTest
     [Fact]
     public void Upgrade_a_business_charges_the_price_shown()
     {
-        Notices();
+        NoticeArea();
         Owned(1, 2);
         var b = Business(1);
         GameManager._Para = 10000;
@@ -287,7 +284,7 @@ public class OfficesTests : GameTest
     [Fact]
     public void A_business_is_refused_without_the_money()
     {
-        Notices();
+        NoticeArea();
         Owned(1, 2);
         var owned = Business(1);
         var b = Business(2);
@@ -311,7 +308,7 @@ public class OfficesTests : GameTest
     {
         Add<GunveSaat>("clock");
         Add<investSystem>("invest");
-        Notices();
+        NoticeArea();
         Owned(1, 2);
         Owned(3, 1);
         EncryptedPlayerPrefs.SetInt("invest3bool", 0);

@@ -18,15 +18,6 @@ public class ScreenPartsTests : GameTest
         return c;
     }
 
-    static SoundManager Sound()
-    {
-        var s = Add<SoundManager>("SoundManager");
-        s.efxSource = s.gameObject.AddComponent<AudioSource>();
-        s.musicSource = s.gameObject.AddComponent<AudioSource>();
-        s.CashSource = s.gameObject.AddComponent<AudioSource>();
-        return s;
-    }
-
     static GameObject Panels(string name, int count, bool okButtons, GameObject parent = null)
     {
         var root = Obj(name, parent);
@@ -177,7 +168,7 @@ public class ScreenPartsTests : GameTest
         Assert.Same(ui.funnysong, s.musicSource.clip);
     }
 
-    static infoManager Notices()
+    static infoManager NoticeArea()
     {
         var prefab = Obj("info", null, typeof(infoSelf));
         Obj("Text", prefab, typeof(Text));
@@ -189,7 +180,7 @@ public class ScreenPartsTests : GameTest
     public void Notices_show_one_at_a_time_and_end()
     {
         Sound();
-        var info = Notices();
+        var info = NoticeArea();
         Frames();
         infoManager.information(9);
         Frames();
@@ -210,7 +201,7 @@ public class ScreenPartsTests : GameTest
     {
         Sound();
         EncryptedPlayerPrefs.SetInt("infover", 1);
-        var info = Notices();
+        var info = NoticeArea();
         Frames();
         infoManager.information(9);
         Frames(0.5f);

@@ -22,7 +22,7 @@ public class ShopTests : GameTest
         b.onClick.AddPersistentListener(target, method);
         return b;
     }
-    static void Sound()
+    static new void Sound()
     {
         var s = Add<SoundManager>("Sound");
         s.efxSource = s.gameObject.AddComponent<AudioSource>();

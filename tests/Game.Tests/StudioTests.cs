@@ -7,7 +7,7 @@ public class StudioTests : GameTest
 {
     // ---- layouts ----
 
-    static void Sound()
+    static new void Sound()
     {
         var s = Add<SoundManager>("SoundManager");
         s.efxSource = s.musicSource = s.CashSource = s.gameObject.AddComponent<AudioSource>();
