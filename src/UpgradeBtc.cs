@@ -49,9 +49,9 @@ public class UpgradeBtc : MonoBehaviour {
 			if(GameManager._Crystal >= btcparasi){
 
 			// The first purchase adds 10 to the stored MakineXi; later ones set it to 10 times the
-			// count before this purchase, e.g. count 2 gives 20.
+			// count after this purchase, the percent the label promised, e.g. count 2 gives 30.
 			if(EncryptedPlayerPrefs.GetInt("upgsayisiBTC") != 0){
-				makinex = 10 * EncryptedPlayerPrefs.GetInt("upgsayisiBTC");
+				makinex = 10 * (EncryptedPlayerPrefs.GetInt("upgsayisiBTC") + 1);
 				sayisi =  EncryptedPlayerPrefs.GetInt("upgsayisiBTC") + 1;
 			}else{
 				makinex = EncryptedPlayerPrefs.GetInt("MakineXi") + 10;

@@ -76,6 +76,13 @@ public class MiningTests : GameTest
         Assert.Equal("%20", up.kacx.text);
         Assert.Equal("55", up.gunlukaktifkazanc.text);
         Assert.True(up.UpgEff.activeSelf);
+
+        // The second upgrade gives the 20 percent its label promised.
+        GameManager._Crystal = 400;
+        Btn("Upgrade2", up, "ButtonUpg").Press();
+        Assert.Equal(20, EncryptedPlayerPrefs.GetInt("MakineXi"));
+        Assert.Equal("%30", up.kacx.text);
+        Assert.Equal("60", up.gunlukaktifkazanc.text);
     }
 
     [Fact]
