@@ -21,7 +21,7 @@ namespace UnityEngine
             internal float until;
             internal bool done;
         }
-        class Call { public MonoBehaviour mb; public string method; public float at, repeat; }
+        class Call { public MonoBehaviour mb; public string method; public float at; }
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Component> pending = new List<Component>();
@@ -32,7 +32,7 @@ namespace UnityEngine
         internal static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
         static string nextScene;
         internal static int SceneId;
-        public static int FrameCount { get; private set; }
+        internal static int FrameCount { get; private set; }
         public static string LoadedScene { get; private set; } = "";
 
         /// <summary>Drops every object, invoke, coroutine, scene builder and asset, and resets the clock.</summary>
@@ -161,7 +161,7 @@ namespace UnityEngine
             foreach (var c in calls.Where(c => c.at <= Time.time).ToList())
             {
                 if (c.mb.destroyed) { calls.Remove(c); continue; }
-                if (c.repeat < 0) calls.Remove(c); else c.at += Math.Max(c.repeat, 0.0001f);
+                calls.Remove(c);
                 Send(c.mb, c.method);
             }
             foreach (var r in routines.ToList())
@@ -223,11 +223,10 @@ namespace UnityEngine
             Flush();
         }
 
-        internal static void AddInvoke(MonoBehaviour mb, string method, float t, float repeat)
+        internal static void AddInvoke(MonoBehaviour mb, string method, float t)
         {
-            calls.Add(new Call { mb = mb, method = method, at = Time.time + t, repeat = repeat });
+            calls.Add(new Call { mb = mb, method = method, at = Time.time + t });
         }
-        internal static void CancelInvokes(MonoBehaviour mb) { calls.RemoveAll(c => c.mb == (object)mb); }
 
         internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e)
         {

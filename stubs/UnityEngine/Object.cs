@@ -150,17 +150,15 @@ namespace UnityEngine
         public static void print(object message) { Debug.Log(message); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine); }
-        public void StopAllCoroutines() { foreach (var r in routines) r.done = true; routines.Clear(); }
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { Engine.CancelInvokes(this); }
+        internal void StopAllCoroutines() { foreach (var r in routines) r.done = true; routines.Clear(); }
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
     }
 
     public class Transform : Component, IEnumerable
     {
         internal Transform parentField;
         internal readonly List<Transform> children = new List<Transform>();
-        public Vector3 position, localPosition, eulerAngles;
+        public Vector3 position, eulerAngles;
         public Vector3 localScale = Vector3.one;
 
         public Transform parent { get { return parentField; } set { SetParent(value); } }
@@ -214,7 +212,8 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 anchoredPosition, sizeDelta;
-        public Vector3 anchoredPosition3D { get { return new Vector3(anchoredPosition.x, anchoredPosition.y, localPosition.z); } set { anchoredPosition = new Vector2(value.x, value.y); localPosition.z = value.z; } }
+        float z;
+        public Vector3 anchoredPosition3D { get { return new Vector3(anchoredPosition.x, anchoredPosition.y, z); } set { anchoredPosition = new Vector2(value.x, value.y); z = value.z; } }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -30,7 +30,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static readonly List<string> Lines = new List<string>();
+        internal static readonly List<string> Lines = new List<string>();
         public static void Log(object message) { Lines.Add(message?.ToString()); }
     }
 
@@ -54,12 +54,6 @@ namespace UnityEngine
     public struct Quaternion
     {
         public static Quaternion identity { get { return new Quaternion(); } }
-    }
-
-    public struct Color
-    {
-        public float r, g, b, a;
-        public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
     }
 
     /// <summary>
@@ -191,11 +185,11 @@ namespace UnityEngine
             task = System.Threading.Tasks.Task.Run(async () =>
             {
                 try { return await client.GetStringAsync(url); }
-                catch (Exception e) { error = e.Message; return ""; }
+                catch (HttpRequestException) { return ""; }
+                catch (System.Threading.Tasks.TaskCanceledException) { return ""; }
             });
         }
         public bool isDone { get { return task.IsCompleted; } }
-        public string error { get; private set; }
         public string text { get { return task.Result; } }
     }
 }

@@ -58,10 +58,7 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.UI
 {
-    public class Graphic : Behaviour
-    {
-        public Color color = new Color(1, 1, 1, 1);
-    }
+    public class Graphic : Behaviour { }
 
     public class Text : Graphic
     {
