@@ -116,6 +116,7 @@ public static class Layout
         B("WorkArea", null, gm, "TouchScreen");
 
         C<CharacterChooser>("Karakter");
+        C<Player>("Player");
         var clock = O("Clock");
         clock.AddComponent<GunveSaat>();
         clock.AddComponent<TimeSave>();
