@@ -31,7 +31,6 @@ namespace UnityEngine
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         internal static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
         static string nextScene;
-        internal static int SceneId;
         internal static int FrameCount { get; private set; }
         public static string LoadedScene { get; private set; } = "";
 
@@ -137,9 +136,9 @@ namespace UnityEngine
             if (r is IEnumerator en) mb.StartCoroutine(en);
         }
 
-        /// <summary>Exceptions thrown by messages, Invokes and coroutines: logged and kept, and the frame goes on, as in Unity.</summary>
+        /// <summary>Exceptions thrown by messages, Invokes and coroutines: kept here, and the frame goes on, as in Unity.</summary>
         public static readonly List<Exception> Errors = new List<Exception>();
-        static void Fail(Exception e) { Errors.Add(e); Debug.Log(e); }
+        static void Fail(Exception e) { Errors.Add(e); }
 
         static IEnumerable<MonoBehaviour> Behaviours()
         {
@@ -217,7 +216,6 @@ namespace UnityEngine
             nextScene = null;
             foreach (var root in Roots().Where(g => !g.persistent)) DestroyNow(root);
             destroys.RemoveAll(d => d.Key.destroyed);
-            SceneId++;
             LoadedScene = name;
             if (scenes.TryGetValue(name, out var build)) build();
             Flush();

@@ -46,7 +46,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool active = true;
         internal bool persistent, asset;
-        internal int scene;
         public string tag = "Untagged";
         public Transform transform { get; private set; }
         public GameObject gameObject { get { return this; } }
@@ -58,7 +57,6 @@ namespace UnityEngine
             transform = new RectTransform();
             transform.Attach(this);
             components.Add(transform);
-            scene = Engine.SceneId;
             Engine.Register(this);
         }
 
@@ -173,7 +171,6 @@ namespace UnityEngine
             parentField?.children.Remove(this);
             parentField = p;
             p?.children.Add(this);
-            if (p != null) gameObject.scene = p.gameObject.scene;
             bool now = gameObject.activeInHierarchy;
             if (was && !now) Engine.Deactivate(gameObject);
             if (!was && now) Engine.Activate(gameObject);

@@ -30,8 +30,8 @@ namespace UnityEngine
 
     public static class Debug
     {
-        internal static readonly List<string> Lines = new List<string>();
-        public static void Log(object message) { Lines.Add(message?.ToString()); }
+        /// <summary>Nothing reads a log here, so messages are dropped.</summary>
+        public static void Log(object message) { }
     }
 
     public struct Vector2
