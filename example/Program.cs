@@ -76,7 +76,8 @@ public static class Program
         Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal + "  level " + GameManager._Level
             + "  exp " + GameManager._Exp + "/" + GameManager._MaxExp + "  day " + GunveSaat.DailyGun + " hour " + GunveSaat.saat_int
             + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice
-            + (GameObject.Find("SetName") != null ? "  [name prompt open: type <name>, press NameOk]" : ""));
+            + (GameObject.Find("SetName") != null ? "  [name prompt open: type <name>, press NameOk]" : "")
+            + (GameObject.Find("CollectText") != null ? "  [offline earnings " + GameObject.Find("CollectText").GetComponent<Text>().text + ": press Collect]" : ""));
     }
 
     static string Job()

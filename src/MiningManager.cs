@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The mining room: at each new day while the room runs, the machines' daily revenue (10 per
-/// machine plus the MakineXi percent, as UpgradeBtc shows it) is collected into crystals.
+/// machine plus the MakineXi percent, as UpgradeBtc shows it) is collected into crystals. The room's
+/// "1 Machine" button buys one more machine for crystals.
 /// </summary>
 public class MiningManager : MonoBehaviour
 {
@@ -26,6 +27,22 @@ public class MiningManager : MonoBehaviour
         {
             gun = GunveSaat.DailyGun;
             Topla();
+        }
+    }
+
+    /// <summary>The "1 Machine" button: a machine for 350 crystals, the room's base price.</summary>
+    public void MakineAl()
+    {
+        if (GameManager._Crystal >= 350)
+        {
+            GameManager._Crystal -= 350;
+            EncryptedPlayerPrefs.SetInt("CRYSTAL", GameManager._Crystal);
+            aktifmakine++;
+            EncryptedPlayerPrefs.SetInt("MiningMachine", aktifmakine);
+        }
+        else
+        {
+            infoManager.information(7);
         }
     }
 

@@ -244,7 +244,6 @@ namespace UnityEngine
                 case null: return r.frame < FrameCount;
                 case WaitForSeconds w: return Time.time >= r.until - 1e-5f;
                 case Coroutine c: return c.routine.done;
-                case WWW w: return w.isDone;
                 default: return r.frame < FrameCount;
             }
         }

@@ -175,22 +175,17 @@ namespace UnityEngine
         internal Coroutine(Engine.Routine r) { routine = r; }
     }
 
-    /// <summary>WWW: a real HTTP GET, run in the background; the coroutine that yields it waits until it is done.</summary>
+    /// <summary>WWW: a real HTTP GET, made before the constructor returns; the coroutine that yields it goes on in the next frame.</summary>
     public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-        readonly System.Threading.Tasks.Task<string> task;
         public WWW(string url)
         {
-            task = System.Threading.Tasks.Task.Run(async () =>
-            {
-                try { return await client.GetStringAsync(url); }
-                catch (HttpRequestException) { return ""; }
-                catch (System.Threading.Tasks.TaskCanceledException) { return ""; }
-            });
+            try { text = client.GetStringAsync(url).GetAwaiter().GetResult(); }
+            catch (HttpRequestException) { text = ""; }
+            catch (System.Threading.Tasks.TaskCanceledException) { text = ""; }
         }
-        public bool isDone { get { return task.IsCompleted; } }
-        public string text { get { return task.Result; } }
+        public string text { get; private set; }
     }
 }
 

@@ -94,7 +94,7 @@ public abstract class GameTest : IDisposable
     /// <summary>The notice area with its "info/info" prefab, as the player sees it; hands back the newest notice's text.</summary>
     protected static Func<string> Notices()
     {
-        var prefab = Obj("info");
+        var prefab = Obj("info", null, typeof(infoSelf));
         Obj("text", prefab, typeof(Text));
         Engine.RegisterAsset("info/info", prefab);
         var im = Add<infoManager>("infoManager").transform;

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -34,17 +33,22 @@ public class MiningTests : GameTest
         return gu;
     }
 
-    /// <summary>The offline panel of the main screen, with the day clock and TimeSave; frames pass while the server answers.</summary>
+    /// <summary>The start: Loading, then Sahne with the day clock, TimeSave and the offline panel; the server answers in time.</summary>
     static OfflineBtcEarnings Offline()
     {
-        Add<GunveSaat>("GunveSaat");
-        Add<TimeSave>("TimeSave");
-        var off = Add<OfflineBtcEarnings>("OfflineBtc");
-        off._collectarea = Obj("CollectArea");
-        off._parasi = T("parasi");
-        Btn("Collect", off, "Collectit", off._collectarea);
-        Engine.Flush();
-        Thread.Sleep(1200);
+        OfflineBtcEarnings off = null;
+        Engine.RegisterScene("Loading", () => Add<LoadingManager>("Loading"));
+        Engine.RegisterScene("Sahne", () =>
+        {
+            Add<GunveSaat>("GunveSaat");
+            Add<TimeSave>("TimeSave");
+            off = Add<OfflineBtcEarnings>("OfflineBtc");
+            off._collectarea = Obj("CollectArea");
+            off._parasi = T("parasi");
+            Btn("Collect", off, "Collectit", off._collectarea);
+        });
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
+        Engine.LoadNow();
         Frames(0.6f);
         return off;
     }
@@ -86,6 +90,38 @@ public class MiningTests : GameTest
     }
 
     [Fact]
+    public void Machines_are_bought_for_crystals_and_pay_each_day()
+    {
+        Sound();
+        var notice = Notices();
+        EncryptedPlayerPrefs.SetInt("MakineXi", 10);
+        GameManager._Crystal = 800;
+        Add<GunveSaat>("GunveSaat");
+        var miner = Add<MiningManager>("MiningManager");
+        var buy = Btn("1Machine", miner, "MakineAl");
+        Frames();
+        buy.Press();
+        buy.Press();
+        Assert.Equal(100, EncryptedPlayerPrefs.GetInt("CRYSTAL"));
+        Assert.Equal(2, EncryptedPlayerPrefs.GetInt("MiningMachine"));
+        buy.Press();
+        Frames();
+        Assert.Equal(100, GameManager._Crystal);
+        Assert.Equal("Need more money!!", notice());
+
+        Frames(141f, 0.5f);
+        Assert.Equal(122, GameManager._Crystal);
+        Assert.Equal("22 Bitcoin Collected", notice());
+
+        Engine.Reset();
+        PlayerPrefs.Reload();
+        ResetStatics();
+        Add<MiningManager>("MiningManager");
+        Frames();
+        Assert.Equal(2, MiningManager.aktifmakine);
+    }
+
+    [Fact]
     public void Mining_pays_each_new_day()
     {
         Sound();
@@ -110,7 +146,7 @@ public class MiningTests : GameTest
     public void Offline_crystals_are_offered_and_collected_once()
     {
         EncryptedPlayerPrefs.SetInt("MiningMachine", 2);
-        GameManager._Crystal = 10;
+        EncryptedPlayerPrefs.SetInt("CRYSTAL", 10);
         // Saved 2 hours 7 minutes ago: 127 / 3 = 42 units of 2 * 50 / 22 = 4.
         EncryptedPlayerPrefs.SetString("timesaved", DateTime.UtcNow.AddMinutes(-127).ToString());
         var off = Offline();
@@ -199,7 +235,7 @@ public class MiningTests : GameTest
     public void Without_internet_the_panel_stays_closed_and_the_invest_pause_is_saved()
     {
         Application.internetReachability = NetworkReachability.NotReachable;
-        investSystem.invest3bool = true;
+        EncryptedPlayerPrefs.SetInt("invest3bool", 1);
         EncryptedPlayerPrefs.SetString("timesaved", DateTime.UtcNow.AddMinutes(-127).ToString());
         var off = Offline();
         Assert.False(off._collectarea.activeSelf);
