@@ -24,6 +24,7 @@ public class AppOneListed : MonoBehaviour
     [SerializeField]
     private Transform parentobje;
     public int appid;
+    public GameObject _promotionpage;
     string param;
 
     Text _indiren,_online,gelir,gider,reviews,ratingstars,reklamfiyat,upgkac;
@@ -74,6 +75,16 @@ public class AppOneListed : MonoBehaviour
         _expensetext = this.transform.GetChild(4).transform.GetChild(4).transform.GetChild(0).GetComponent<Text>();
         _adspromotionbtntext = this.transform.GetChild(6).transform.GetChild(1).GetComponent<Text>();
         LangChange();
+    }
+    /// <summary>
+    /// The row's press: its id is saved for the detail page (AppPromotion), which is made anew
+    /// beside the list, since it destroys itself on Back and Close.
+    /// </summary>
+    public void PromotionClick()
+    {
+        EncryptedPlayerPrefs.SetInt("Sonistenenbilgi", appid);
+        GameObject page = Instantiate(_promotionpage, new Vector3(0, 0, 0), Quaternion.identity);
+        page.transform.SetParent(parentobje.parent);
     }
     void LangChange()
     {

@@ -17,13 +17,13 @@ public class DeadManager : MonoBehaviour {
 
 	/// <summary>
 	/// This needs 500 crystals and does nothing if there are fewer. It restores health and psyche
-	/// to 100, clears the dead flag and saves the new crystal count before reloading.
+	/// to 100, clears the jail flag (inJail) and saves the new crystal count before reloading.
 	/// </summary>
 	public void PayandGo() {
 		if (GameManager._Crystal >= 500) {
 			EncryptedPlayerPrefs.SetInt ("PlayerSaglik", 100);
 			EncryptedPlayerPrefs.SetInt ("PlayerPsiko", 100);
-			EncryptedPlayerPrefs.SetInt ("isDead", 0);
+			EncryptedPlayerPrefs.SetInt ("inJail", 0);
 			GameManager._Crystal = GameManager._Crystal - 500;
 			EncryptedPlayerPrefs.SetInt ("CRYSTAL", GameManager._Crystal );
 			// Invoke finds the method by its name as a string, so renaming isinla breaks this

@@ -33,6 +33,13 @@ public class LoadingManager : MonoBehaviour
         // The next app id; the games lists number their rows from 0, so a first launch starts at 0.
         GameManager.sonappid = EncryptedPlayerPrefs.GetInt("SonAppid");
         GameManager.AktifOyun = EncryptedPlayerPrefs.GetInt("AktifOyun");
+        // The game in the making, as CreateApplication saved it; GameManager writes it out when done.
+        GameManager.appname = EncryptedPlayerPrefs.GetString("SonOyunName");
+        GameManager.apptype = EncryptedPlayerPrefs.GetString("SonOyunType");
+        GameManager.appcategory = EncryptedPlayerPrefs.GetString("SonOyunCategory");
+        GameManager.appplatform = EncryptedPlayerPrefs.GetString("SonOyunPlatform");
+        GameManager.appDikkat = EncryptedPlayerPrefs.GetString("SonOyunDikkat");
+        GameManager.appicon = EncryptedPlayerPrefs.GetString("SonOyunicon");
         GameManager.isim_Girilmismi = EncryptedPlayerPrefs.GetInt("isimyazildimi");
 
         GameManager.isAlindimi = EncryptedPlayerPrefs.GetInt("isAlindimi") == 1;

@@ -219,6 +219,54 @@ public class MailTests : GameTest
         Assert.Equal(jail ? 600 : 900, GameManager._Para);
     }
 
+    [Fact]
+    public void Bail_of_500_crystals_frees_the_player_from_jail_for_good()
+    {
+        DeadManager jail = null;
+        void Scenes()
+        {
+            Engine.RegisterScene("Hapishane", () => { jail = Add<DeadManager>("DeadManager"); jail._Day = Add<Text>("Day"); });
+            Engine.RegisterScene("Loading", () => Add<LoadingManager>("Loading"));
+            Engine.RegisterScene("Sahne", () =>
+            {
+                var gm = Add<GameManager>("GameManager");
+                gm.isilerleme = Add<Slider>("JobBar");
+                (gm.FireBar, gm.FireChar1, gm.KarakterAnimasyon) = (Obj("FireBar"), Obj("FireChar1"), Add<Animator>("MainKarakter0"));
+            });
+        }
+        Scenes();
+        GameManager.isim_Girilmismi = 1;
+        EncryptedPlayerPrefs.SetInt("isimyazildimi", 1);
+        EncryptedPlayerPrefs.SetInt("KacinciGun", 12);
+        GameManager.HackStat = 5;
+        Emailinbox.HackSayisi = 1;
+        Scene(20);
+        Open<BlackEmailManager>().yes.Press();
+        Frames(0.2f);
+        Assert.Equal("Hapishane", Engine.LoadedScene);
+        Assert.Equal("12 Day Survived", jail._Day.text);
+        var pay = Btn("Pay", jail, "PayandGo");
+        GameManager._Crystal = 300;
+        pay.Press();
+        Frames(0.3f);
+        Assert.Equal((300, "Hapishane"), (GameManager._Crystal, Engine.LoadedScene));
+
+        GameManager._Crystal = 700;
+        pay.Press();
+        Frames(0.5f);
+        Assert.Equal((200, "Sahne"), (EncryptedPlayerPrefs.GetInt("CRYSTAL"), Engine.LoadedScene));
+
+        Engine.Reset();
+        PlayerPrefs.Reload();
+        ResetStatics();
+        Scene(20);
+        Scenes();
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
+        Engine.LoadNow();
+        Frames(0.5f);
+        Assert.Equal("Sahne", Engine.LoadedScene);
+    }
+
     /// <summary>Question, saved-offer and old cards have no prefab path; they are laid out in the open inbox.</summary>
     Component[] Cards(params (Type script, int n)[] cards)
     {

@@ -134,30 +134,6 @@ public class NavigationTests : GameTest
     }
 
     [Fact]
-    public void Game_over_shows_the_days_and_goes_on_for_500_crystals()
-    {
-        EncryptedPlayerPrefs.SetInt("KacinciGun", 12);
-        EncryptedPlayerPrefs.SetInt("isDead", 1);
-        GameManager._Crystal = 499;
-        var dm = Dead();
-        Assert.Equal("12 Day Survived", dm._Day.text);
-
-        var pay = Btn("Pay", dm, "PayandGo");
-        pay.Press();
-        Frames(0.3f);
-        Assert.Equal(499, GameManager._Crystal);
-        Assert.Equal("", Engine.LoadedScene);
-
-        GameManager._Crystal = 620;
-        pay.Press();
-        Frames(0.3f);
-        Assert.Equal("Loading", Engine.LoadedScene);
-        Assert.Equal(120, EncryptedPlayerPrefs.GetInt("CRYSTAL"));
-        Assert.Equal(0, EncryptedPlayerPrefs.GetInt("isDead"));
-        Assert.Equal(100, EncryptedPlayerPrefs.GetInt("PlayerSaglik"));
-    }
-
-    [Fact]
     public void Starting_over_clears_the_save_and_the_statics()
     {
         EncryptedPlayerPrefs.SetInt("Level", 9);

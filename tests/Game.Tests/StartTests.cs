@@ -109,4 +109,23 @@ public class StartTests : GameTest
         Assert.Equal(1, GuideCreator.GuideBitti);
         Assert.Equal(2, GameManager.sonappid);
     }
+
+    [Fact]
+    public void A_game_in_the_making_keeps_its_details_through_a_restart()
+    {
+        Launch();
+        // What CreateApplication.Set_finalize saves, then the program is quit.
+        foreach (var (key, value) in new[] { ("Name", "Rocket"), ("Type", "Arcade"), ("Category", "Action"), ("Platform", "Android"), ("Dikkat", "Graphics"), ("icon", "App/icons/2") })
+            EncryptedPlayerPrefs.SetString("SonOyun" + key, value);
+        EncryptedPlayerPrefs.SetInt("SonOyunMaliyeti", 20);
+        EncryptedPlayerPrefs.SetInt("isAlindimi", 1);
+        EncryptedPlayerPrefs.SetInt("OyunYapiliyor", 1);
+        Frames();
+
+        Restart();
+        for (int i = 0; i < 50 && GameManager.OyunYapiliyor; i++) { gm.TouchScreen(); Frames(); }
+        Assert.Equal(("Rocket", "Arcade", "Action", "Android", "Graphics", "App/icons/2"),
+            (EncryptedPlayerPrefs.GetString("ApplicationName0"), EncryptedPlayerPrefs.GetString("ApplicationType0"), EncryptedPlayerPrefs.GetString("ApplicationCategory0"),
+             EncryptedPlayerPrefs.GetString("ApplicationPlatform0"), EncryptedPlayerPrefs.GetString("ApplicationDikkat0"), EncryptedPlayerPrefs.GetString("Applicationicon0")));
+    }
 }

@@ -69,6 +69,12 @@ public class StudioTests : GameTest
         var promote = Obj("promote", row, typeof(Button), typeof(EventTrigger));
         Obj("price", promote, typeof(Text)); Obj("label", promote, typeof(Text));
         Obj("count", Obj("ads", row), typeof(Text));
+        var page = Add<AppPromotion>("Promotion");
+        (page.appbaslik, page.realese, page._icon) = (Add<Text>("Name", page.gameObject), Add<Text>("Released", page.gameObject), Add<Image>("Icon", page.gameObject));
+        (page._back, page._close) = (Add<Button>("Back", page.gameObject), Add<Button>("Close", page.gameObject));
+        var script = row.GetComponent<AppOneListed>();
+        script._promotionpage = Engine.Prefab(page.gameObject);
+        row.AddComponent<Button>().onClick.AddPersistentListener(script, "PromotionClick");
         Engine.RegisterAsset("App/Created/App1", row);
         var list = Add<AppOptimizationChoose>("CreatedApp");
         list._gamescread = Add<Text>("Title");
@@ -256,38 +262,38 @@ public class StudioTests : GameTest
     }
 
     [Fact]
-    public void Game_detail_panel()
+    public void A_row_opens_the_detail_page_of_its_own_game()
     {
-        SaveGame(2, "Tetra", "800", 4);
+        Sound();
+        SaveGame(0, "Rocket", "500", 1);
+        SaveStats(0, "50", "10", "1", "300", 0f, 0);
+        SaveGame(1, "Tetra", "800", 4);
+        SaveStats(1, "50", "10", "1", "300", 0f, 0);
         EncryptedPlayerPrefs.SetInt("KacinciGun", 9);
-        EncryptedPlayerPrefs.SetInt("Sonistenenbilgi", 2);
-        var list = Obj("CreatedApp");
-        GameObject Panel()
+        var list = GamesList().transform;
+        Frames(0.5f);
+        AppPromotion Open(int row)
         {
-            var p = Add<AppPromotion>("Promotion");
-            Wire(p);
-            p._icon = Add<Image>("Icon", p.gameObject);
-            p._back = Add<Button>("Back", p.gameObject);
-            p._close = Add<Button>("Close", p.gameObject);
-            return p.gameObject;
+            list.GetChild(row).GetComponent<Button>().Press();
+            Frames();
+            return GameObject.Find("Promotion(Clone)").GetComponent<AppPromotion>();
         }
-        var panel = Panel().GetComponent<AppPromotion>();
-        Frames();
-        Assert.Equal(("Tetra", "Released 5 day ago", "App/icons/3"), (panel.appbaslik.text, panel.realese.text, panel._icon.sprite.name));
-        Assert.False(list.activeSelf);
 
-        panel._back.Press();
+        var page = Open(1);
+        Assert.Equal(("Tetra", "Released 5 day ago", "App/icons/2"), (page.appbaslik.text, page.realese.text, page._icon.sprite.name));
+        Assert.False(list.gameObject.activeSelf);
+        page._back.Press();
         Frames();
-        Assert.True(list.activeSelf);
-        Assert.Null(GameObject.Find("Promotion"));
+        Assert.True(list.gameObject.activeSelf);
+        Assert.Null(GameObject.Find("Promotion(Clone)"));
 
+        page = Open(0);
+        Assert.Equal(("Rocket", "Released 8 day ago"), (page.appbaslik.text, page.realese.text));
         BackgroundAktif.Aktif = true;
-        panel = Panel().GetComponent<AppPromotion>();
+        page._close.Press();
         Frames();
-        panel._close.Press();
-        Frames();
-        Assert.Null(GameObject.Find("Promotion"));
-        Assert.False(list.activeSelf || BackgroundAktif.Aktif);
+        Assert.Null(GameObject.Find("Promotion(Clone)"));
+        Assert.False(list.gameObject.activeSelf || BackgroundAktif.Aktif);
     }
 
     [Fact]
