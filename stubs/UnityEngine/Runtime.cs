@@ -143,10 +143,12 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f, pitch = 1f;
         public bool mute, isPlaying;
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
-        public void UnPause() { if (clip != null) isPlaying = true; }
+        bool paused;
+        public void Play() { isPlaying = true; paused = false; }
+        public void Stop() { isPlaying = paused = false; }
+        public void Pause() { paused = paused || isPlaying; isPlaying = false; }
+        /// <summary>Resumes only a paused source; a stopped one stays stopped.</summary>
+        public void UnPause() { isPlaying = isPlaying || paused; paused = false; }
     }
 
     public class Animator : Behaviour

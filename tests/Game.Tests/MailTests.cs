@@ -12,7 +12,7 @@ public class MailTests : GameTest
     BottomButtons bar;
 
     /// <summary>A mail card: children read by index, Buttons at 3 (yes), 4 (no), 5 (close), Texts elsewhere; a prefab when it has no parent.</summary>
-    static GameObject Card(string name, GameObject parent, Type script, int n, string tag = "Untagged")
+    internal static GameObject Card(string name, GameObject parent, Type script, int n, string tag = "Untagged")
     {
         var go = Obj(name, parent, script);
         go.tag = tag;

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -7,19 +8,23 @@ public class StartTests : GameTest
     GameManager gm;
     GameObject prompt;
     Emailinbox inbox;
+    BottomButtons bar;
+    MenuManager menu;
+    Func<string> notice;
 
     /// <summary>Lays out Loading and the part of Sahne that the start touches, loads Loading and runs a second of frames.</summary>
     void Launch()
     {
         Engine.RegisterScene("Loading", () =>
         {
-            var sound = Add<SoundManager>("SoundManager");
-            sound.musicSource = sound.efxSource = sound.CashSource = sound.gameObject.AddComponent<AudioSource>();
+            Sound();
             Add<LoadingManager>("Loading");
         });
+        MailTests.Card("mail/isEmailTemplate", null, typeof(EmailManagerSelf), 10, "isMaili");
         Engine.RegisterScene("Sahne", () =>
         {
             gm = Add<GameManager>("GameManager");
+            gm.AnaMusic = new AudioClip();
             prompt = gm._SetNameUi = Obj("SetName");
             var name = prompt.AddComponent<isimGirisi>();
             name._isim = Add<InputField>("NameInput", prompt);
@@ -32,6 +37,19 @@ public class StartTests : GameTest
             gm.KarakterAnimasyon = Add<Animator>("MainKarakter0");
             Obj("Clock", null, typeof(Experience));
             inbox = Add<Emailinbox>("Email");
+            notice = Notices();
+            Obj("AppSystems", null, typeof(AppSysteminsta));
+            bar = Add<BottomButtons>("BottomButtons");
+            (bar.EmailSagSol, bar.Egitimler, bar.LeaderBoard, bar.Menu) = (Obj("SagSol"), Obj("Egitimler"), Obj("LeaderBoard"), Obj("Menu"));
+            bar.inboxkactext = Add<Text>("InboxCount");
+            menu = bar.Menu.AddComponent<MenuManager>();
+            (menu._language, menu._music, menu._soundeffects, menu._showinfo, menu._resetgame) =
+                (Add<Text>("LanguageText", bar.Menu), Add<Text>("MusicText", bar.Menu), Add<Text>("EffText", bar.Menu), Add<Text>("infoText", bar.Menu), Add<Text>("ResetText", bar.Menu));
+            Btn("Music", menu, "MusicOnOff", bar.Menu);
+            Btn("SoundEffects", menu, "EffOnOff", bar.Menu);
+            Btn("Notices", menu, "infoOnOff", bar.Menu);
+            Add<Button>("Turkish", bar.Menu).onClick.AddPersistentListener(menu, "DilSec", 3);
+            bar.Menu.SetActive(false);
         });
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
         Engine.LoadNow();
@@ -127,5 +145,89 @@ public class StartTests : GameTest
         Assert.Equal(("Rocket", "Arcade", "Action", "Android", "Graphics", "App/icons/2"),
             (EncryptedPlayerPrefs.GetString("ApplicationName0"), EncryptedPlayerPrefs.GetString("ApplicationType0"), EncryptedPlayerPrefs.GetString("ApplicationCategory0"),
              EncryptedPlayerPrefs.GetString("ApplicationPlatform0"), EncryptedPlayerPrefs.GetString("ApplicationDikkat0"), EncryptedPlayerPrefs.GetString("Applicationicon0")));
+    }
+
+    static void Press(string name) { GameObject.Find(name).GetComponent<Button>().Press(); }
+
+    /// <summary>The first mail of the inbox accepted and tapped until it is paid.</summary>
+    void PaidJob()
+    {
+        bar.Emailinboxopen();
+        Frames();
+        inbox.transform.GetChild(0).GetComponent<EmailManagerSelf>().yes.Press();
+        Frames();
+        for (int i = 0; i < 400 && GameManager.isAlindimi; i++) { gm.TouchScreen(); Frames(); }
+        Frames(0.5f);
+    }
+
+    [Fact]
+    public void Menu_switches_music_sound_effects_and_notices()
+    {
+        EncryptedPlayerPrefs.SetInt("isimyazildimi", 1);
+        Launch();
+        Assert.True(SoundManager.instance.musicSource.isPlaying);
+        bar.MenuBut();
+        Press("Music");
+        Assert.False(SoundManager.instance.musicSource.isPlaying);
+        Restart();
+        Assert.False(SoundManager.instance.musicSource.isPlaying);
+        bar.MenuBut();
+        Press("Music");
+        Assert.True(SoundManager.instance.musicSource.isPlaying);
+
+        Press("SoundEffects");
+        bar.MenuBut();
+        Assert.False(SoundManager.instance.efxSource.isPlaying);
+
+        Press("Notices");
+        PaidJob();
+        Assert.Null(notice());
+        bar.MenuBut();
+        Press("Notices");
+        PaidJob();
+        Assert.StartsWith("You Earn $", notice());
+    }
+
+    [Fact]
+    public void Music_switched_off_stays_off_when_the_main_screen_opens_again()
+    {
+        Launch();
+        var music = SoundManager.instance.musicSource;
+        bar.MenuBut();
+        Press("Music");
+        // As the day clock sets it a second into the game: the theme is not chosen again.
+        GameManager.oyunbasi = true;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Sahne");
+        Frames(0.3f);
+        Assert.False(music.isPlaying);
+
+        bar.MenuBut();
+        Press("Music");
+        // The disco pauses the main music; back on the main screen it goes on.
+        music.Pause();
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Sahne");
+        Frames(0.3f);
+        Assert.True(music.isPlaying);
+    }
+
+    [Fact]
+    public void Choosing_Turkish_reads_every_label_again_also_after_a_restart()
+    {
+        EncryptedPlayerPrefs.SetInt("isimyazildimi", 1);
+        Launch();
+        bar.MenuBut();
+        Frames();
+        Assert.Equal("Music", menu._music.text);
+        Press("Turkish");
+        Frames(0.5f);
+        for (int restart = 0; restart < 2; restart++)
+        {
+            PaidJob();
+            Assert.StartsWith("Kazandın $", notice());
+            bar.Emailinboxopen();
+            Frames();
+            Assert.Equal("SEVİYE 1", inbox.transform.GetChild(0).GetChild(6).GetComponent<Text>().text);
+            Restart();
+        }
     }
 }
