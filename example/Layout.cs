@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,14 +56,17 @@ public static class Layout
         Card("mail/spamEmailTemplate", "spamMaili", typeof(SpamMailManager), 6);
         Card("mail/BlackEmailTemplate", "hackMaili", typeof(BlackEmailManager), 8);
 
-        // The guide prefabs: panels shown one step at a time, each closed by its OK button.
+        // The guide prefabs: panels shown one step at a time. The first, the mail hint with its two
+        // texts, goes on when the first mail job is paid; each later one is closed by its OK.
         var bottom = O("GuidesBottomMid");
-        var panel = Guide(bottom, 8);
+        var panel = Guide(bottom, 8, 1);
         panel.AddComponent<Animator>();
-        Texts(bottom.AddComponent<GuidesAll>(), panel);
+        var all = bottom.AddComponent<GuidesAll>();
+        var texts = typeof(GuidesAll).GetFields().Where(f => f.FieldType == typeof(Text)).ToArray();
+        for (int i = 0; i < texts.Length; i++) texts[i].SetValue(all, C<Text>("Text", bottom.transform.GetChild(Math.Max(0, i - 1)).gameObject));
         Engine.RegisterAsset("Guides/GuidesBottomMid", bottom);
         var top = O("GuidesTop");
-        Texts(top.AddComponent<GuidesTop>(), Guide(top, 6));
+        Texts(top.AddComponent<GuidesTop>(), Guide(top, 6, 0));
         Engine.RegisterAsset("Guides/GuidesTop", top);
     }
 
@@ -77,10 +81,13 @@ public static class Layout
         Engine.RegisterAsset(path, card);
     }
 
-    static GameObject Guide(GameObject guides, int panels)
+    static GameObject Guide(GameObject guides, int panels, int firstOk)
     {
         for (int i = 0; i < panels; i++)
-            C<GuideOkBtn>("GuideOk", O("GuidePanel" + i, guides, false)).gameObject.AddComponent<Button>();
+        {
+            var panel = O("GuidePanel" + i, guides, false);
+            if (i >= firstOk) C<GuideOkBtn>("GuideOk", panel).gameObject.AddComponent<Button>();
+        }
         return guides.transform.GetChild(0).gameObject;
     }
 

@@ -12,7 +12,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program
 {
-    static string notice = "";
+    static string notice = "", guide = "", bar = "";
     static int errors;
 
     public static void Main(string[] args)
@@ -73,11 +73,33 @@ public static class Program
     {
         foreach (var e in Engine.Errors.Skip(errors)) Console.Error.WriteLine("script error: " + e.Message + e.StackTrace.Split('\n').LastOrDefault(l => l.Contains(" at ")));
         errors = Engine.Errors.Count;
+        if (Guide() != guide && (guide = Guide()) != "") Console.WriteLine(guide);
+        if (Bar() != bar) Console.WriteLine(bar = Bar());
         Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal + "  level " + GameManager._Level
             + "  exp " + GameManager._Exp + "/" + GameManager._MaxExp + "  day " + GunveSaat.DailyGun + " hour " + GunveSaat.saat_int
             + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice
             + (GameObject.Find("SetName") != null ? "  [name prompt open: type <name>, press NameOk]" : "")
             + (GameObject.Find("CollectText") != null ? "  [offline earnings " + GameObject.Find("CollectText").GetComponent<Text>().text + ": press Collect]" : ""));
+    }
+
+    /// <summary>The open panel of the current guide step: its texts, and its OK if it has one.</summary>
+    static string Guide()
+    {
+        int step = GuideCreator.GuideNum;
+        var list = GameObject.Find(step < 8 ? "GuidesBottomMid(Clone)" : "GuidesTop(Clone)");
+        if (list == null || step > 12) return "";
+        var panel = list.transform.GetChild(step < 8 ? step : step - 7);
+        if (!panel.gameObject.activeSelf) return "";
+        var texts = panel.Cast<Transform>().Select(t => t.GetComponent<Text>()).Where(t => t != null).Select(t => t.text);
+        return "guide: " + string.Join(" ", texts) + (panel.Find("GuideOk") != null ? "  [press GuideOk]" : "");
+    }
+
+    /// <summary>The bottom bar's buttons that are shown.</summary>
+    static string Bar()
+    {
+        var buttons = GameObject.Find("BottomButtons");
+        if (buttons == null) return bar;
+        return "bottom bar: " + string.Join(" ", buttons.transform.Cast<Transform>().Where(t => t.gameObject.activeSelf && t.GetComponent<Button>() != null).Select(t => t.name));
     }
 
     static string Job()
