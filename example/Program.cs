@@ -73,13 +73,15 @@ public static class Program
     {
         foreach (var e in Engine.Errors.Skip(errors)) Console.Error.WriteLine("script error: " + e.Message + e.StackTrace.Split('\n').LastOrDefault(l => l.Contains(" at ")));
         errors = Engine.Errors.Count;
-        if (Guide() != guide && (guide = Guide()) != "") Console.WriteLine(guide);
-        if (Bar() != bar) Console.WriteLine(bar = Bar());
+        string open = Guide(), shown = Bar();
+        if (open != guide && (guide = open) != "") Console.WriteLine(guide);
+        if (shown != bar) Console.WriteLine(bar = shown);
+        var collect = GameObject.Find("CollectText");
         Console.WriteLine("money " + GameManager._Para + "  crystals " + GameManager._Crystal + "  level " + GameManager._Level
             + "  exp " + GameManager._Exp + "/" + GameManager._MaxExp + "  day " + GunveSaat.DailyGun + " hour " + GunveSaat.saat_int
             + "  inbox " + (Emailinbox.isSayisi + Emailinbox.SpamSayisi + Emailinbox.HackSayisi) + Job() + "  notice: " + notice
             + (GameObject.Find("SetName") != null ? "  [name prompt open: type <name>, press NameOk]" : "")
-            + (GameObject.Find("CollectText") != null ? "  [offline earnings " + GameObject.Find("CollectText").GetComponent<Text>().text + ": press Collect]" : ""));
+            + (collect != null ? "  [offline earnings " + collect.GetComponent<Text>().text + ": press Collect]" : ""));
     }
 
     /// <summary>The open panel of the current guide step: its texts, and its OK if it has one.</summary>

@@ -48,6 +48,14 @@ public abstract class GameTest : IDisposable
         foreach (var (field, value) in initial) field.SetValue(null, value);
     }
 
+    /// <summary>The program is quit: what was saved stays, the scene, its registered builders and assets and the statics are gone.</summary>
+    protected static void Quit()
+    {
+        Engine.Reset();
+        PlayerPrefs.Reload();
+        ResetStatics();
+    }
+
     /// <summary>Set by a test that expects a script to throw inside a frame.</summary>
     protected bool AllowErrors;
 

@@ -256,9 +256,7 @@ public class MailTests : GameTest
         Frames(0.5f);
         Assert.Equal((200, "Sahne"), (EncryptedPlayerPrefs.GetInt("CRYSTAL"), Engine.LoadedScene));
 
-        Engine.Reset();
-        PlayerPrefs.Reload();
-        ResetStatics();
+        Quit();
         Scene(20);
         Scenes();
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -7,16 +8,13 @@ public class MainScreenTests : GameTest
     GameManager gm;
     Player player;
     Button work;
-    GameObject notices;
+    Func<string> Notice;
 
     /// <summary>The main screen as Sahne lays it out: GameManager and what it points at, the character, notices, the day clock, levels and the skills.</summary>
     void Screen()
     {
         Sound();
-        var note = Obj("info");
-        Obj("Text", note, typeof(Text));
-        Engine.RegisterAsset("info/info", note);
-        notices = Obj("Notices", null, typeof(infoManager));
+        Notice = Notices();
         var character = Add<Animator>("MainKarakter0");
         gm = Add<GameManager>("GameManager");
         gm.KarakterAnimasyon = character;
@@ -42,7 +40,6 @@ public class MainScreenTests : GameTest
 
     static GameObject Hidden(string name) { var go = Obj(name); go.SetActive(false); return go; }
 
-    string Notice() { var t = notices.transform; return t.GetChild(t.childCount - 1).GetChild(0).GetComponent<Text>().text; }
 
     void Tap(int times) { for (int i = 0; i < times; i++) { work.Press(); Frames(); } }
 

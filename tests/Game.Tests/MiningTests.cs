@@ -113,9 +113,7 @@ public class MiningTests : GameTest
         Assert.Equal(122, GameManager._Crystal);
         Assert.Equal("22 Bitcoin Collected", notice());
 
-        Engine.Reset();
-        PlayerPrefs.Reload();
-        ResetStatics();
+        Quit();
         Add<MiningManager>("MiningManager");
         Frames();
         Assert.Equal(2, MiningManager.aktifmakine);

@@ -8,19 +8,14 @@ using Xunit;
 /// <summary>Offices (FreelancerSatinAl, investKazancTek) and businesses (investButton, investSystem).</summary>
 public class OfficesTests : GameTest
 {
-    GameObject info;
+    Func<string> Notice;
 
     /// <summary>SoundManager and the notice area with its "info/info" prefab.</summary>
     void NoticeArea()
     {
         Sound();
-        info = Obj("info", null, typeof(infoManager));
-        var prefab = Obj("info", null, typeof(infoSelf));
-        Obj("text", prefab, typeof(Text));
-        Engine.RegisterAsset("info/info", prefab);
+        Notice = Notices();
     }
-
-    string Notice() { return info.transform.GetChild(info.transform.childCount - 1).GetChild(0).GetComponent<Text>().text; }
 
     static Button Btn(string name, GameObject parent, MonoBehaviour target, string method)
     {

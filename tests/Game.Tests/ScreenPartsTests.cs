@@ -170,10 +170,8 @@ public class ScreenPartsTests : GameTest
 
     static infoManager NoticeArea()
     {
-        var prefab = Obj("info", null, typeof(infoSelf));
-        Obj("Text", prefab, typeof(Text));
-        Engine.RegisterAsset("info/info", prefab);
-        return Add<infoManager>("infoManager");
+        Notices();
+        return GameObject.Find("infoManager").GetComponent<infoManager>();
     }
 
     [Fact]

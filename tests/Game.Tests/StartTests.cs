@@ -60,9 +60,7 @@ public class StartTests : GameTest
     void Restart()
     {
         Assert.Empty(Engine.Errors);
-        Engine.Reset();
-        PlayerPrefs.Reload();
-        ResetStatics();
+        Quit();
         Launch();
     }
 
