@@ -66,16 +66,7 @@ public class LoadingManager : MonoBehaviour
         Emailinbox.SpamSayisi = EncryptedPlayerPrefs.GetInt("SpamMailSayisi");
         Emailinbox.HackSayisi = EncryptedPlayerPrefs.GetInt("HackMailSayisi");
 
-        Player.charspeed = EncryptedPlayerPrefs.GetInt("CharSpeed");
-        Player.GameDevSkill = EncryptedPlayerPrefs.GetInt("GameDevSkill");
-        Player.WebDesignSkill = EncryptedPlayerPrefs.GetInt("WebDesignSkill");
-        Player.ModellingSkill = EncryptedPlayerPrefs.GetInt("ModellingSkill");
-        Player.HackSkill = EncryptedPlayerPrefs.GetInt("HackSkill");
-        Player.DesignSkill = EncryptedPlayerPrefs.GetInt("DesignSkill");
-        Player.ManagementSkill = EncryptedPlayerPrefs.GetInt("ManagementSkill");
-        Player.MarketinSkill = EncryptedPlayerPrefs.GetInt("MarketingSkill");
-        Player.AutoClickerSkill = EncryptedPlayerPrefs.GetInt("ktoMachines");
-        Player.SpamFilterSkill = EncryptedPlayerPrefs.GetInt("Sm4ilsF1lt3r");
+        Player.Yukle();
 
         CouponShopUi.MailEarningCouponYuzde = EncryptedPlayerPrefs.GetInt("mailCouponYuzde");
         CouponShopUi.FreelncrEarningCouponYuzde = EncryptedPlayerPrefs.GetInt("freelancerCouponYuzde");

@@ -39,6 +39,14 @@ public class Player : MonoBehaviour
     /// </summary>
     public void Gosterge()
     {
+        Yukle();
+    }
+
+    /// <summary>
+    /// Every skill from its saved key, as the start (LoadingManager) reads them too.
+    /// </summary>
+    public static void Yukle()
+    {
         charspeed = EncryptedPlayerPrefs.GetInt("CharSpeed");
         GameDevSkill = EncryptedPlayerPrefs.GetInt("GameDevSkill");
         WebDesignSkill = EncryptedPlayerPrefs.GetInt("WebDesignSkill");
