@@ -196,11 +196,12 @@ public class AppOneListed : MonoBehaviour
     }
     /// <summary>
     /// Download bands are checked low to high so the last matching one wins; a band-specific rating
-    /// roll happens only when the label still shows the band just below, that is, once when a
-    /// threshold is crossed within one refresh.
+    /// roll happens only when the label showed the band just below before this refresh, that is,
+    /// once when a threshold is crossed.
     /// </summary>
     void TextGirisleri()
     {
+        string onceki = _indiren.text;
         if (indirenler <= 100)
         {
             _indiren.text = "+10";
@@ -227,7 +228,7 @@ public class AppOneListed : MonoBehaviour
         }
         if (indirenler > 5000)
         {
-            if (_indiren.text=="+1.000")
+            if (onceki=="+1.000")
             {
                 rating = UnityEngine.Random.Range(3, 3);
                 float yenitmprt = UnityEngine.Random.Range(1, 10);
@@ -252,7 +253,7 @@ public class AppOneListed : MonoBehaviour
         }
         if (indirenler > 500000)
         {
-            if (_indiren.text=="+100.000")
+            if (onceki=="+100.000")
             {
                 rating = UnityEngine.Random.Range(3, 3);
                 float yenitmprt = UnityEngine.Random.Range(1, 10);
@@ -269,7 +270,7 @@ public class AppOneListed : MonoBehaviour
 
         if (indirenler > 10000000)
         {
-            if (_indiren.text=="+1 M")
+            if (onceki=="+1 M")
             {
                 rating = UnityEngine.Random.Range(3, 5);
                 float yenitmprt = UnityEngine.Random.Range(2, 10);
@@ -293,7 +294,7 @@ public class AppOneListed : MonoBehaviour
         }
         if (indirenler > 10000000000)
         {
-            if (_indiren.text=="+1 B")
+            if (onceki=="+1 B")
             {
                 rating = UnityEngine.Random.Range(4, 5);
                 float yenitmprt = UnityEngine.Random.Range(3, 10);
@@ -308,7 +309,7 @@ public class AppOneListed : MonoBehaviour
         }
         if (indirenler > 500000000000)
         {
-            if (_indiren.text=="+100 B")
+            if (onceki=="+100 B")
             {
                 rating = UnityEngine.Random.Range(4, 5);
                 float yenitmprt = UnityEngine.Random.Range(7, 10);
@@ -406,9 +407,8 @@ public class AppOneListed : MonoBehaviour
         // one buy every 0.1 seconds.
         if (satinalindi)
         {
-            // This uses >= while OptiClick uses >, so with exactly the price the button is active
-            // but the buy fails with an info message.
-            if (GameManager._Para >= ReklamFiyati)
+            // Strictly more cash than the price, as in OptiClick.
+            if (GameManager._Para > ReklamFiyati)
             {
                 _optimizationbutton.interactable = true;
                 if (btnbasildi)

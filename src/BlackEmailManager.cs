@@ -105,7 +105,7 @@ public class BlackEmailManager : MonoBehaviour {
 			yes.interactable = false;
 			no.interactable = true;
 		}
-		if (!GameManager.isAlindimi)
+		if (!GameManager.isAlindimi && Level <= GameManager._Level)
 		{
 			yes.interactable = true;
 			no.interactable = true;

@@ -220,6 +220,22 @@ public class MailTests : GameTest
     }
 
     [Fact]
+    public void A_hack_mail_above_the_player_s_level_is_taken_only_once_that_level_is_reached()
+    {
+        Emailinbox.HackSayisi = 1;
+        UnityEngine.Random.InitState(6); // this mail asks for level 21
+        Scene(20);
+        var card = Open<BlackEmailManager>();
+        Frames();
+        card.yes.Press();
+        Assert.False(card.yes.interactable || GameManager.EmailAlindimi);
+        GameManager._Level = 21;
+        Frames();
+        card.yes.Press();
+        Assert.True(GameManager.EmailAlindimi);
+    }
+
+    [Fact]
     public void Bail_of_500_crystals_frees_the_player_from_jail_for_good()
     {
         DeadManager jail = null;

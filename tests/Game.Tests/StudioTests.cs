@@ -212,6 +212,25 @@ public class StudioTests : GameTest
     }
 
     [Fact]
+    public void A_game_s_rating_is_rolled_once_when_its_downloads_pass_a_band()
+    {
+        Sound();
+        SaveGame(0, "Rocket", "500", 1);
+        SaveStats(0, "2500", "10", "1", "300", 4.5f, 0);
+        GamesList();
+        Frames(0.5f);
+        void NewDay() { GunveSaat.saat = 0; Frames(); GunveSaat.saat = 5; Frames(0.5f); }
+        NewDay();
+        Assert.Equal(4.5f, EncryptedPlayerPrefs.GetFloat("StarsApp0"));
+        EncryptedPlayerPrefs.SetString("indirenlerApp0", "6000");
+        NewDay();
+        float rolled = EncryptedPlayerPrefs.GetFloat("StarsApp0");
+        Assert.InRange(rolled, 3.1f, 3.9f);
+        for (int day = 0; day < 3; day++) NewDay();
+        Assert.Equal(rolled, EncryptedPlayerPrefs.GetFloat("StarsApp0"));
+    }
+
+    [Fact]
     public void Promote_a_game_by_press_and_by_holding()
     {
         Sound();
