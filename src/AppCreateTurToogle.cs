@@ -30,12 +30,12 @@ public class AppCreateTurToogle : MonoBehaviour {
 		}
 	}
 	void DoitCat(Toggle change){
-		_createapp.PlatformMaliyet = Maliyeti;
+		_createapp.CategoryMaliyet = Maliyeti;
 		_createapp.appcategory = PlatformOrCategory;
 		SoundManager.instance.RandomizeSfx(_createapp._choose);
 	}
 	void DoitPlat(Toggle change){
-		_createapp.CategoryMaliyet = Maliyeti;
+		_createapp.PlatformMaliyet = Maliyeti;
 		_createapp.appplatform = PlatformOrCategory;
 		SoundManager.instance.RandomizeSfx(_createapp._choose);
 	}

@@ -126,9 +126,6 @@ public class BlackMarketitemShop : MonoBehaviour {
         }
         else
         {
-            // After one failed attempt the button stays disabled for the rest of this instance's
-            // life, even if the balance later rises.
-            Satinal.interactable = false;
             infoManager.information(7);
             SoundManager.instance.RandomizeSfx(_problem);
         }

@@ -94,8 +94,8 @@ public class CreateApplication : MonoBehaviour
             setDikkat.interactable = true;
         }
         
-        // These run after the per-step checks and overwrite setPlatform and setCategory every
-        // frame, so the combined cost decides their final state.
+        // These run after the per-step checks: setPlatform and setCategory also need money for
+        // the combined cost, and still need their own choice.
         if(GameManager._Para < CategoryMaliyet + PlatformMaliyet)
         {
             setPlatform.interactable = false;
@@ -104,7 +104,7 @@ public class CreateApplication : MonoBehaviour
         else
         {
             setfinalize.interactable = true;
-            setPlatform.interactable =true;
+            setPlatform.interactable = appplatform != string.Empty;
         }
 
         if(GameManager._Para < CategoryMaliyet + PlatformMaliyet)
@@ -113,7 +113,7 @@ public class CreateApplication : MonoBehaviour
         }
         else
         {
-            setCategory.interactable = true;
+            setCategory.interactable = appcategory != string.Empty;
         }
     }
     

@@ -23,8 +23,8 @@ public class GiftBox : MonoBehaviour
                 else
                 {
                     TimeSpan timeUntilReward = DailyRewardController.Instance.TimeUntilReward;
-                    // Only the Minutes component is shown, so 1 h 5 min reads "5 mins".
-                    this.dailyRewardBtnText.text = string.Format("{00} mins", timeUntilReward.Minutes);
+                    // All the minutes left are shown, so 1 h 5 min reads "65 mins".
+                    this.dailyRewardBtnText.text = string.Format("{00} mins", (int)timeUntilReward.TotalMinutes);
                     this._ready.SetActive(false);
                 }
             }
@@ -46,7 +46,7 @@ public class GiftBox : MonoBehaviour
                 else
                 {
                     TimeSpan timeUntilReward = DailyRewardController.Instance.TimeUntilReward;
-                    this.dailyRewardBtnText.text = string.Format("{00} mins", timeUntilReward.Minutes);
+                    this.dailyRewardBtnText.text = string.Format("{00} mins", (int)timeUntilReward.TotalMinutes);
                     this._ready.SetActive(false);
                 }
             }

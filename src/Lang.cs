@@ -305,12 +305,11 @@ public abstract class Lang
 	{
 		get {
 
-		// While the first-entry flag reads 0, this sets the language code to 1 before the checks
-		// below. On that path the code becomes English, and the device-language switch further
-		// down cannot run.
+		// While the first-entry flag reads 0, this clears the language code before the checks
+		// below, so the device-language switch further down picks the language.
 		if (EncryptedPlayerPrefs.GetInt ("OyunailkGirismi") == 0) {
 			
-			EncryptedPlayerPrefs.SetInt ("Dilimiz", 1);
+			EncryptedPlayerPrefs.SetInt ("Dilimiz", 0);
 		}
 
 		// These checks are separate ifs, not else-ifs. Only one can match because each compares
@@ -339,9 +338,9 @@ public abstract class Lang
 
 		}
 
-		// Reached only when the stored code is still 0 after the first-entry step. The device
-		// language is mapped to a code, and that code is saved, so later reads take the
-		// stored-code branches above instead.
+		// Reached on the first entry, or when no code was stored. The device language is mapped
+		// to a code, and that code is saved, so later reads take the stored-code branches above
+		// instead.
 		if (EncryptedPlayerPrefs.GetInt ("Dilimiz") == 0) {
 
 			switch (Application.systemLanguage) {

@@ -239,9 +239,6 @@ public class SatinAlinanPaketler : MonoBehaviour {
         }
         else
         {
-            // A failed purchase disables the buy button for the rest of this object's life;
-            // nothing shown here turns it back on.
-            Satinal.interactable = false;
             infoManager.information(7);
             SoundManager.instance.RandomizeSfx(_problem);
         }
@@ -255,8 +252,7 @@ public class SatinAlinanPaketler : MonoBehaviour {
             // within int range.
             GameManager._Crystal -= (int)GuncelFiyat;
             EncryptedPlayerPrefs.SetInt("CRYSTAL", GameManager._Crystal);
-            // For machine entries Degerler runs here and again inside MachineList, so any skill
-            // flags set on a machine are applied twice per purchase.
+            // Skill gains are applied once per purchase; choosing an owned machine adds none.
             Degerler();
             if (Machines)
             {
@@ -275,7 +271,6 @@ public class SatinAlinanPaketler : MonoBehaviour {
         }
         else
         {
-            Satinal.interactable = false;
             infoManager.information(7);
             SoundManager.instance.RandomizeSfx(_problem);
         }
@@ -309,9 +304,6 @@ public class SatinAlinanPaketler : MonoBehaviour {
             case 0: break;
             default: break;
         }
-        // Degerler runs on every call, so pressing the choose button on an owned machine raises
-        // any enabled skill again.
-        Degerler();
     }
     /// <summary>
     /// Sets the label to USING only when the machine chosen for use is this one; numbers outside 1

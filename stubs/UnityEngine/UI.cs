@@ -45,6 +45,7 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
+        public void RemoveListener(UnityAction call) { calls.Remove(call); }
         public void Invoke() { InvokePersistent(new object[0]); foreach (var c in calls.ToList()) c(); }
     }
 

@@ -16,10 +16,13 @@ public class LangTests : GameTest
     }
 
     [Fact]
-    public void Lang_Get_is_English_on_the_first_entry()
+    public void Lang_Get_follows_the_device_language_on_the_first_entry()
     {
-        EncryptedPlayerPrefs.SetInt("Dilimiz", 3);
-        Assert.IsType<LangEN>(Lang.Get);
+        Application.systemLanguage = SystemLanguage.Spanish;
+        Assert.IsType<LangSP>(Lang.Get);
+        Assert.IsType<LangSP>(Lang.Get);
+        EncryptedPlayerPrefs.SetInt("OyunailkGirismi", 1);
+        Assert.IsType<LangSP>(Lang.Get);
     }
 
     [Fact]

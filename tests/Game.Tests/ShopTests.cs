@@ -119,7 +119,7 @@ public class ShopTests : GameTest
         GameManager._MapPlace = 2;
         GameManager._Crystal = 100;
         var m = Entry<SatinAlinanPaketler>(null);
-        m.Machines = true; m.Fiyat = 60; m.AutoClickSkill = true; m.AutoClickDeger = 3;
+        m.Machines = true; m.Fiyat = 60; m.AutoClickSkill = true; m.AutoClickDeger = 3; m.charspeed = true; m.charspeedDeger = 2;
         Frames();
         Assert.Equal("60 Btc", T(m, 1).text);
 
@@ -129,6 +129,7 @@ public class ShopTests : GameTest
         Assert.Equal(1, EncryptedPlayerPrefs.GetInt("itemMachines"));
         Assert.Equal(1, EncryptedPlayerPrefs.GetInt("AlinanMachineNo1"));
         Assert.Equal(3, Player.AutoClickerSkill);
+        Assert.Equal(2, EncryptedPlayerPrefs.GetInt("CharSpeed"));
         Assert.Equal("USING", Label(m));
 
         var robots = Add<AutoClickersSahne>("robots");
@@ -340,7 +341,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void Purchases_without_enough_money_or_crystals_are_refused_with_notice_7()
+    public void Purchases_without_enough_money_or_crystals_are_refused_with_notice_7_until_it_is_there()
     {
         Sound();
         GameManager._Para = 100;
@@ -362,7 +363,10 @@ public class ShopTests : GameTest
         Assert.Equal(50, GameManager._Crystal);
         Assert.Equal(0, EncryptedPlayerPrefs.GetInt("AlinanProgramNo0"));
         Assert.Equal(0, EncryptedPlayerPrefs.GetInt("MarketLamaUpgrade"));
-        Assert.False(p.GetComponent<Button>().interactable);
-        Assert.False(g.GetComponent<Button>().interactable);
+
+        GameManager._Para = 101;
+        GameManager._Crystal = 200;
+        Press(p); Press(m); Press(g);
+        Assert.Equal((1.0, 100), (GameManager._Para, GameManager._Crystal));
     }
 }

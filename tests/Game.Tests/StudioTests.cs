@@ -121,12 +121,14 @@ public class StudioTests : GameTest
     public void A_training_is_refused_with_a_job_running_or_without_more_money_than_its_price()
     {
         Sound();
-        var (_, shop, _) = Training();
+        var (panel, shop, _) = Training();
         Frames();
+        panel.SetActive(false);
+        panel.SetActive(true);
         var design = shop.transform.GetChild(3).GetComponent<Button>();
         GameManager._Para = 450;
         design.Press();
-        Assert.Equal((7, 450.0, false), (infoManager.infoNum, GameManager._Para, GameManager.isAlindimi));
+        Assert.Equal((7, 1, 450.0, false), (infoManager.infoNum, infoManager.bugunku_info, GameManager._Para, GameManager.isAlindimi));
 
         GameManager._Para = 5000;
         GameManager.isAlindimi = true;
@@ -163,6 +165,7 @@ public class StudioTests : GameTest
         summary._icon = Add<Image>("Icon", pages[4]);
         GameManager._Para = 2000;
         Frames();
+        Assert.False(next[0].interactable);
 
         ios.GetComponent<Toggle>().isOn = true;
         android.GetComponent<Toggle>().isOn = true;
