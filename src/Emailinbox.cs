@@ -234,7 +234,7 @@ public class Emailinbox : MonoBehaviour
                     UpdateisMailGonder();
 
                 }
-                if (mailchance > 98 && GameManager._Level > 15 && ikiliyapma == false)
+                if (mailchance > 98 && GameManager._Level >= 15 && ikiliyapma == false)
                 {
                     UpdateBlackMailGonder();
                 }

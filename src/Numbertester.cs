@@ -14,7 +14,7 @@ public class Numbertester : MonoBehaviour {
     // Use this for initialization
     void Start () {
         _text = GetComponent<Text>();
-        _paya = System.Convert.ToInt64(PlayerPrefs.GetString("sss"));
+        _paya = System.Convert.ToInt64(PlayerPrefs.GetString("sss", "0"));
 		}
 	
 	// Update is called once per frame
@@ -22,10 +22,10 @@ public class Numbertester : MonoBehaviour {
         
         string formattedString = _paya.ToString();
         _st = formattedString.formatStringWithDot();
-        // Needs at least four characters after formatting, or Substring throws.
-        _text.text = _st.Substring(0,4)+" B";
+        // At most four characters after formatting; a shorter number shows whole.
+        _text.text = _st.Substring(0, System.Math.Min(4, _st.Length))+" B";
 
-        _converted.text = System.Convert.ToInt64(PlayerPrefs.GetString("sss")).ToString();
+        _converted.text = System.Convert.ToInt64(PlayerPrefs.GetString("sss", "0")).ToString();
         PlayerPrefs.SetString("sss",_paya.ToString());
 
 

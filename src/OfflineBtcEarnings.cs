@@ -52,10 +52,7 @@ public class OfflineBtcEarnings : MonoBehaviour {
             {
                 // INTERNET VARSA
                 StartCoroutine(GetData());
-                // These delays count on the time request and the investment sum being done first;
-                // a slow reply leaves the server time at its default.
                 Invoke("Checkinvests", 0.2f);
-                Invoke("Cashle", 0.4f);
                 EncryptedPlayerPrefs.SetInt("ZamaniAtlat", 0);
                 acildi = true;
 
@@ -73,6 +70,8 @@ public class OfflineBtcEarnings : MonoBehaviour {
         yield return www;
         _phptime = www.text;
         _phptimeConverted = Convert.ToDateTime(_phptime);
+        // Counted only once the server time is known, and after the investment sum.
+        Invoke("Cashle", 0.4f);
     }
 
     void Cashle()

@@ -157,12 +157,13 @@ public class MailTests : GameTest
     }
 
     [Theory]
-    [InlineData(0, "isMaili")]
-    [InlineData(99, "hackMaili")]
-    public void The_accepted_mail_keeps_its_type_when_later_mails_are_built(int chance, string tag)
+    [InlineData(0, 20, "isMaili")]
+    [InlineData(99, 20, "hackMaili")]
+    [InlineData(99, 15, "hackMaili")]
+    public void The_accepted_mail_keeps_its_type_when_later_mails_are_built(int chance, int level, string tag)
     {
         Emailinbox.isSayisi = 1;
-        Scene(20);
+        Scene(level);
         var card = Open<EmailManagerSelf>();
         string title = Txt(card, 1);
         card.yes.Press();

@@ -33,8 +33,8 @@ public class MiningTests : GameTest
         return gu;
     }
 
-    /// <summary>The start: Loading, then Sahne with the day clock, TimeSave and the offline panel; the server answers in time.</summary>
-    static OfflineBtcEarnings Offline()
+    /// <summary>The start: Loading, then Sahne with the day clock, TimeSave and the offline panel; six frames of the given length.</summary>
+    static OfflineBtcEarnings Offline(float frame = 0.1f)
     {
         OfflineBtcEarnings off = null;
         Engine.RegisterScene("Loading", () => Add<LoadingManager>("Loading"));
@@ -49,7 +49,7 @@ public class MiningTests : GameTest
         });
         UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
         Engine.LoadNow();
-        Frames(0.6f);
+        Frames(6 * frame, frame);
         return off;
     }
 
@@ -140,14 +140,16 @@ public class MiningTests : GameTest
         Assert.Equal("60 Bitcoin Collected", notice());
     }
 
-    [Fact]
-    public void Offline_crystals_are_offered_and_collected_once()
+    [Theory]
+    [InlineData(0.1f)]
+    [InlineData(0.5f)] // a slow start: the server's answer comes after the first 0.4 seconds
+    public void Offline_crystals_are_offered_and_collected_once(float frame)
     {
         EncryptedPlayerPrefs.SetInt("MiningMachine", 2);
         EncryptedPlayerPrefs.SetInt("CRYSTAL", 10);
         // Saved 2 hours 7 minutes ago: 127 / 3 = 42 units of 2 * 50 / 22 = 4.
         EncryptedPlayerPrefs.SetString("timesaved", DateTime.UtcNow.AddMinutes(-127).ToString());
-        var off = Offline();
+        var off = Offline(frame);
         Assert.True(off._collectarea.activeSelf);
         Assert.Equal("168btc", off._parasi.text);
 

@@ -359,14 +359,16 @@ public class ScreenPartsTests : GameTest
         Assert.Equal(13, EncryptedPlayerPrefs.GetInt("SaatKac"));
     }
 
-    [Fact]
-    public void Number_tester_shortens_its_saved_number()
+    [Theory]
+    [InlineData("1234567890", "1.23 B", "1234567890")]
+    [InlineData(null, "0 B", "0")]
+    public void Number_tester_shortens_its_saved_number(string saved, string shown, string converted)
     {
-        PlayerPrefs.SetString("sss", "1234567890");
+        if (saved != null) PlayerPrefs.SetString("sss", saved);
         var t = Obj("Number", null, typeof(Text), typeof(Numbertester));
         t.GetComponent<Numbertester>()._converted = Add<Text>("Converted");
         Frames();
-        Assert.Equal("1.23 B", t.GetComponent<Text>().text);
-        Assert.Equal("1234567890", t.GetComponent<Numbertester>()._converted.text);
+        Assert.Equal(shown, t.GetComponent<Text>().text);
+        Assert.Equal(converted, t.GetComponent<Numbertester>()._converted.text);
     }
 }
