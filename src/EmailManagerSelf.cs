@@ -54,7 +54,7 @@ public class EmailManagerSelf : MonoBehaviour
 
         if (GameManager._Level >  3)
         {
-            Level = GameManager._Level;
+            LevelFinder();
         }
         else
         {

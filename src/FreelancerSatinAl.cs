@@ -297,6 +297,7 @@ public class FreelancerSatinAl : MonoBehaviour {
 			NowKazanTimer = EncryptedPlayerPrefs.GetFloat ("OfisEnsnMaxKac" + sirasi.ToString ());
 			NowKazanTimer -= EncryptedPlayerPrefs.GetFloat ("OfisEnsnMaxKac" + sirasi.ToString ()) * 0.1f;
 			EncryptedPlayerPrefs.SetFloat ("OfisEnsnMaxKac" + sirasi.ToString (), NowKazanTimer);
+			NowKazanTimer -= NowKazanTimer * EncryptedPlayerPrefs.GetInt ("OfisYardimcimFasterCollect" + sirasi) / 100;
 			milestone += 50;
 			// Income doubles at every milestone.
 			sonkazandirdigipara = sonkazandirdigipara + sonkazandirdigipara;

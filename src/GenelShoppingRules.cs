@@ -34,13 +34,13 @@ public class GenelShoppingRules : MonoBehaviour
         {
             var j = ((ulong)GameManager._Para).ToString();
             param = ExtensionMethod.formatStringWithDot(j);
-            PARA.text = param.Substring(0, 4) + " B";
+            PARA.text = param.Substring(0, 4).TrimEnd('.') + " B";
         }
         if (GameManager._Para > 1000000000000)
         {
             var j = ((ulong)GameManager._Para).ToString();
             param = ExtensionMethod.formatStringWithDot(j);
-            PARA.text = param.Substring(0, 4) + " T";
+            PARA.text = param.Substring(0, 4).TrimEnd('.') + " T";
         }
         BTC.text = EncryptedPlayerPrefs.GetInt("CRYSTAL").ToString();
     }

@@ -14,7 +14,7 @@ public class GunUpgrade : MonoBehaviour {
         // Price is baslangicucreti × (n² + 1). With 100, levels 0–3 cost 100, 200, 500 and 1000.
         fiyat = baslangicucreti * Gunxnow * Gunxnow + baslangicucreti;
         _gunX.text = Gunxnow + "x";
-        _fiyat.text = fiyat + " Btc";
+        _fiyat.text = Gunxnow == 4 ? "MAX" : fiyat + " Btc";
 	}
 	
 	// Update is called once per frame

@@ -69,8 +69,8 @@ public class VideoRewardManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs from YavasOl, which can run more than once; every run adds another subscription of each
-    /// handler to the shared ad instance.
+    /// Runs from YavasOl, which can run more than once; each handler is taken off the shared ad
+    /// instance before it is added, so it is subscribed once.
     /// </summary>
     public void StartLate()
     {
@@ -81,12 +81,16 @@ public class VideoRewardManager : MonoBehaviour
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
 
         // Called when an ad request has successfully loaded.
+        rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
         rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
         // Called when an ad request failed to load.
+        rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
         rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
         // Called when the user should be rewarded.
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
         rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
         // Called when the ad is closed.
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
 
         // Load Ads

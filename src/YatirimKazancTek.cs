@@ -16,11 +16,10 @@ public class YatirimKazancTek : MonoBehaviour
     void Start()
     {
         OfisNum = transform.GetSiblingIndex();
-        StartCoroutine(MaxTimerGet());
-
         // Integer division: entries 0–12 wait 0 seconds and 13–25 wait 1 second, which staggers
         // their reads.
         waitforsec = OfisNum / 13;
+        StartCoroutine(MaxTimerGet());
 
         // double.Parse throws unless the stored string is a number.
         TotalKazanc3 = double.Parse(EncryptedPlayerPrefs.GetString("investKazanclariNum" + OfisNum));
