@@ -54,6 +54,7 @@ public class EmailManagerSelf : MonoBehaviour
 
         if (GameManager._Level >  3)
         {
+            Level = GameManager._Level;
             LevelFinder();
         }
         else
