@@ -304,6 +304,12 @@ public class SatinAlinanPaketler : MonoBehaviour {
             case 0: break;
             default: break;
         }
+        // The machine in use sets the auto-clicker; its other skill gains came with the purchase.
+        if (AutoClickSkill)
+        {
+            EncryptedPlayerPrefs.SetInt("ktoMachines", AutoClickDeger);
+            Player.AutoClickerSkill = AutoClickDeger;
+        }
     }
     /// <summary>
     /// Sets the label to USING only when the machine chosen for use is this one; numbers outside 1

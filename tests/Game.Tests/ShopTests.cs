@@ -115,27 +115,54 @@ public class ShopTests : GameTest
     [Fact]
     public void Buying_a_machine_with_crystals_puts_it_in_use_and_the_robot_follows()
     {
-        Sound();
+        SatinAlinanPaketler[] Machines()
+        {
+            Sound();
+            var list = Obj("machines");
+            var ms = new SatinAlinanPaketler[2];
+            for (int i = 0; i < 2; i++)
+            {
+                ms[i] = Entry<SatinAlinanPaketler>(list);
+                ms[i].Machines = true; ms[i].Fiyat = 60 - 30 * i; ms[i].AutoClickSkill = true; ms[i].AutoClickDeger = i + 1; ms[i].charspeed = true; ms[i].charspeedDeger = 2;
+            }
+            Frames();
+            return ms;
+        }
         GameManager._MapPlace = 2;
         GameManager._Crystal = 100;
-        var m = Entry<SatinAlinanPaketler>(null);
-        m.Machines = true; m.Fiyat = 60; m.AutoClickSkill = true; m.AutoClickDeger = 3; m.charspeed = true; m.charspeedDeger = 2;
-        Frames();
-        Assert.Equal("60 Btc", T(m, 1).text);
+        var m = Machines();
+        Assert.Equal("60 Btc", T(m[0], 1).text);
 
-        Press(m);
+        Press(m[0]);
         Assert.Equal(40, GameManager._Crystal);
         Assert.Equal(40, EncryptedPlayerPrefs.GetInt("CRYSTAL"));
         Assert.Equal(1, EncryptedPlayerPrefs.GetInt("itemMachines"));
         Assert.Equal(1, EncryptedPlayerPrefs.GetInt("AlinanMachineNo1"));
-        Assert.Equal(3, Player.AutoClickerSkill);
+        Assert.Equal(1, Player.AutoClickerSkill);
         Assert.Equal(2, EncryptedPlayerPrefs.GetInt("CharSpeed"));
-        Assert.Equal("USING", Label(m));
+        Assert.Equal("USING", Label(m[0]));
 
         var robots = Add<AutoClickersSahne>("robots");
         robots._robotalani = Obj("area");
         Frames();
         Assert.Equal("robot/Robot1(Clone)", robots._robotalani.transform.GetChild(0).name);
+
+        // A second machine is used at once; choosing an owned one sets its auto-clicker and adds no skill.
+        Press(m[1]);
+        Assert.Equal(2, Player.AutoClickerSkill);
+        Quit();
+        m = Machines();
+        Press(m[0], 7);
+        Press(m[0], 7);
+        Assert.Equal(1, Player.AutoClickerSkill);
+        Assert.Equal(4, EncryptedPlayerPrefs.GetInt("CharSpeed"));
+        Quit();
+        Player.Yukle();
+        Assert.Equal(1, Player.AutoClickerSkill);
+        m = Machines();
+        Press(m[1], 7);
+        Assert.Equal(2, EncryptedPlayerPrefs.GetInt("ktoMachines"));
+        Assert.Equal(4, EncryptedPlayerPrefs.GetInt("CharSpeed"));
     }
 
     [Fact]
