@@ -14,7 +14,7 @@ public class AutoClickersSahne : MonoBehaviour
         if (itemSahneAyarlamasi.Machines > 0)
         {
             _robot = Resources.Load<GameObject>("robot/Robot" + itemSahneAyarlamasi.Machines.ToString());
-            GameObject _yep = (GameObject)Instantiate(_robot, new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject _yep = Instantiate(_robot, new Vector3(0, 0, 0), Quaternion.identity);
             // The parent is set before the anchored position and scale are reset, so the robot
             // sits at the anchor of _robotalani at unit scale.
             _yep.transform.SetParent(_robotalani.transform);
