@@ -327,24 +327,24 @@ public class AppOneListed : MonoBehaviour
             _indiren.text = "0";
         }
             // The value is shortened with ShortScaleString above one million, keeping 3 digits.
-            _online.text = ShortScaleString.parseDouble((double)online, 3, 1000000);
+            _online.text = ShortScaleString.parseDouble(online, 3, 1000000);
         if (_online.text == string.Empty)
         {
             _online.text = "0";
         }
-            gelir.text = "$" + ShortScaleString.parseDouble((double)gelirler, 3, 1000000);
+            gelir.text = "$" + ShortScaleString.parseDouble(gelirler, 3, 1000000);
         
         if (gelir.text == string.Empty)
         {
             gelir.text = "0";
         }
-            gider.text = "$" + ShortScaleString.parseDouble((double)giderler, 3, 1000000);
+            gider.text = "$" + ShortScaleString.parseDouble(giderler, 3, 1000000);
         
         if (gider.text == string.Empty)
         {
             gider.text = "0";
         }
-            reviews.text = ShortScaleString.parseDouble((double)reviewler, 3, 1000000);
+            reviews.text = ShortScaleString.parseDouble(reviewler, 3, 1000000);
         
         if (reviews.text == string.Empty)
         {
@@ -358,7 +358,7 @@ public class AppOneListed : MonoBehaviour
     }
     void ReklamFiyatiCheck()
     {
-        reklamfiyat.text = "$ "+ShortScaleString.parseDouble((double)ReklamFiyati, 3, 1000000);
+        reklamfiyat.text = "$ "+ShortScaleString.parseDouble(ReklamFiyati, 3, 1000000);
     }
     void SetStarsimg()
     {
