@@ -35,31 +35,31 @@ public class EgitimSatilAl : MonoBehaviour
     {
         EgitimlerFull = GameObject.Find("Egitimler");
 
-        GameDevSkill = (Button)transform.GetChild(0).GetComponent<Button>();
+        GameDevSkill = transform.GetChild(0).GetComponent<Button>();
         GameDevSkill.onClick.RemoveListener(GameDev);
         GameDevSkill.onClick.AddListener(GameDev);
 
-        WebDesignSkill = (Button)transform.GetChild(1).GetComponent<Button>();
+        WebDesignSkill = transform.GetChild(1).GetComponent<Button>();
         WebDesignSkill.onClick.RemoveListener(WebDesign);
         WebDesignSkill.onClick.AddListener(WebDesign);
 
-        ModellingSkill = (Button)transform.GetChild(2).GetComponent<Button>();
+        ModellingSkill = transform.GetChild(2).GetComponent<Button>();
         ModellingSkill.onClick.RemoveListener(Modelling);
         ModellingSkill.onClick.AddListener(Modelling);
 
-        DesignSkill = (Button)transform.GetChild(3).GetComponent<Button>();
+        DesignSkill = transform.GetChild(3).GetComponent<Button>();
         DesignSkill.onClick.RemoveListener(Design2D);
         DesignSkill.onClick.AddListener(Design2D);
 
-        ManagementSkill = (Button)transform.GetChild(4).GetComponent<Button>();
+        ManagementSkill = transform.GetChild(4).GetComponent<Button>();
         ManagementSkill.onClick.RemoveListener(Management);
         ManagementSkill.onClick.AddListener(Management);
       
-        MarketingSkill = (Button)transform.GetChild(5).GetComponent<Button>();
+        MarketingSkill = transform.GetChild(5).GetComponent<Button>();
         MarketingSkill.onClick.RemoveListener(Marketing);
         MarketingSkill.onClick.AddListener(Marketing);
 
-        HackSkill = (Button)transform.GetChild(6).GetComponent<Button>();
+        HackSkill = transform.GetChild(6).GetComponent<Button>();
         HackSkill.onClick.RemoveListener(Hack);
         HackSkill.onClick.AddListener(Hack);
 

@@ -53,21 +53,21 @@ public class EmailDBManagerSelf : MonoBehaviour
       GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
         
 
-        Gonderen = (Text)transform.GetChild(0).GetComponent<Text>();
-        _baslik = (Text)transform.GetChild(1).GetComponent<Text>();
-        Yazi = (Text)transform.GetChild(2).GetComponent<Text>();
+        Gonderen = transform.GetChild(0).GetComponent<Text>();
+        _baslik = transform.GetChild(1).GetComponent<Text>();
+        Yazi = transform.GetChild(2).GetComponent<Text>();
         // The child indices here depend on the prefab's hierarchy order, and reordering its
         // children breaks these lookups.
-        _Reward = (Text)transform.GetChild(12).GetComponent<Text>();
-        _Deadline = (Text)transform.GetChild(10).GetComponent<Text>();
+        _Reward = transform.GetChild(12).GetComponent<Text>();
+        _Deadline = transform.GetChild(10).GetComponent<Text>();
 
-        _inbox = (Emailinbox)transform.parent.gameObject.GetComponent<Emailinbox>() ;
+        _inbox = transform.parent.gameObject.GetComponent<Emailinbox>() ;
 
-        yes = (Button)transform.GetChild(3).GetComponent<Button>();
-        no = (Button)transform.GetChild(4).GetComponent<Button>();
-        close = (Button)transform.GetChild(5).GetComponent<Button>();
+        yes = transform.GetChild(3).GetComponent<Button>();
+        no = transform.GetChild(4).GetComponent<Button>();
+        close = transform.GetChild(5).GetComponent<Button>();
 
-        _level = (Text)transform.GetChild(8).GetComponent<Text>();
+        _level = transform.GetChild(8).GetComponent<Text>();
 
         yes.onClick.AddListener(YesClick);
         no.onClick.AddListener(NoClick);

@@ -23,12 +23,12 @@ public class EmailManager : MonoBehaviour
     void Start()
     {
         GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
-        Gonderen = (Text)transform.GetChild(0).GetComponent<Text>();
-        Baslik = (Text)transform.GetChild(1).GetComponent<Text>();
-        Yazi = (Text)transform.GetChild(2).GetComponent<Text>();
-        yes = (Button)transform.GetChild(3).GetComponent<Button>();
-        no = (Button)transform.GetChild(4).GetComponent<Button>();
-        close = (Button)transform.GetChild(5).GetComponent<Button>();
+        Gonderen = transform.GetChild(0).GetComponent<Text>();
+        Baslik = transform.GetChild(1).GetComponent<Text>();
+        Yazi = transform.GetChild(2).GetComponent<Text>();
+        yes = transform.GetChild(3).GetComponent<Button>();
+        no = transform.GetChild(4).GetComponent<Button>();
+        close = transform.GetChild(5).GetComponent<Button>();
         yes.onClick.AddListener(YesClick);
         no.onClick.AddListener(NoClick);
         close.onClick.AddListener(CloseClick);

@@ -67,19 +67,19 @@ public class EmailManagerSelf : MonoBehaviour
 
         GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
 
-        Gonderen = (Text)transform.GetChild(0).GetComponent<Text>();
-        _baslik = (Text)transform.GetChild(1).GetComponent<Text>();
-        Yazi = (Text)transform.GetChild(2).GetComponent<Text>();
-        _Reward = (Text)transform.GetChild(7).GetComponent<Text>();
+        Gonderen = transform.GetChild(0).GetComponent<Text>();
+        _baslik = transform.GetChild(1).GetComponent<Text>();
+        Yazi = transform.GetChild(2).GetComponent<Text>();
+        _Reward = transform.GetChild(7).GetComponent<Text>();
 
-        _inbox = (Emailinbox)transform.parent.gameObject.GetComponent<Emailinbox>();
+        _inbox = transform.parent.gameObject.GetComponent<Emailinbox>();
 
-        yes = (Button)transform.GetChild(3).GetComponent<Button>();
-        no = (Button)transform.GetChild(4).GetComponent<Button>();
-        close = (Button)transform.GetChild(5).GetComponent<Button>();
+        yes = transform.GetChild(3).GetComponent<Button>();
+        no = transform.GetChild(4).GetComponent<Button>();
+        close = transform.GetChild(5).GetComponent<Button>();
 
-        _level = (Text)transform.GetChild(6).GetComponent<Text>();
-        UnitClick = (Text)transform.GetChild(9).GetComponent<Text>();
+        _level = transform.GetChild(6).GetComponent<Text>();
+        UnitClick = transform.GetChild(9).GetComponent<Text>();
 
         yes.onClick.AddListener(YesClick);
         no.onClick.AddListener(NoClick);
