@@ -281,7 +281,7 @@ public class Emailinbox : MonoBehaviour
     void UpdateisMailGonder()
     {
         Email = Resources.Load<GameObject>("mail/isEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid"
         // After a job mail the next roll is 40 to 109: 40 to 69 (30 of 70 values) gives a job
         // mail, 70 to 98 gives spam or job, and 99 to 109 gives hack or spam.
@@ -303,7 +303,7 @@ public class Emailinbox : MonoBehaviour
     void UpdateSpamMailGonder()
     {
         Email = Resources.Load<GameObject>("mail/spamEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid" 
         // After spam the next roll is 1 to 109, which favours job mails.
         mailchance = Random.Range(1, 110);
@@ -322,7 +322,7 @@ public class Emailinbox : MonoBehaviour
     void UpdateBlackMailGonder()
     {
         Email = Resources.Load<GameObject>("mail/BlackEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid" 
         mailchance = Random.Range(25, 110);
         newEmail.GetComponent<RectTransform>().localScale = new Vector2(0.8245f, 0.8245f);
@@ -341,7 +341,7 @@ public class Emailinbox : MonoBehaviour
     void isMailStart()
     {
         Email = Resources.Load<GameObject>("mail/isEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid"
         mailchance = Random.Range(1, 100);
         // A random sibling index in [0, inbox) interleaves the restored types. With inbox 0 the
@@ -358,7 +358,7 @@ public class Emailinbox : MonoBehaviour
     void SpamMailStart()
     {
         Email = Resources.Load<GameObject>("mail/spamEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid" 
         farkligonder = Random.Range(0, inbox);
         newEmail.transform.SetSiblingIndex(farkligonder);
@@ -371,7 +371,7 @@ public class Emailinbox : MonoBehaviour
     void HackMailStart()
     {
         Email = Resources.Load<GameObject>("mail/BlackEmailTemplate");
-        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject newEmail = Instantiate(Email, new Vector3(0f, 0f, 0f), Quaternion.identity);
         newEmail.transform.SetParent(gameObject.transform); // this will parent your instantiated prefab to "Grid" 
         mailchance = Random.Range(1, 110);
         farkligonder = Random.Range(0, inbox);

@@ -149,7 +149,7 @@ public class GameManager : MonoBehaviour
     void CreateEffect()
     {
         Effect = Resources.Load<GameObject>("Effect/CashYagmur");
-        GameObject s = Instantiate(Effect, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        GameObject s = Instantiate(Effect, new Vector3(0, 0, 0), Quaternion.identity);
         s.transform.SetParent(gameObject.transform);
         s.transform.localScale = new Vector3(1, 1, 1);
         s.transform.position = new Vector3(0, 0, 0);
@@ -158,7 +158,7 @@ public class GameManager : MonoBehaviour
     void CreateJobEarned()
     {
         JobEarned = Resources.Load<GameObject>("Effect/EarnedJob");
-        GameObject s = Instantiate(JobEarned, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        GameObject s = Instantiate(JobEarned, new Vector3(0, 0, 0), Quaternion.identity);
         s.transform.SetParent(gameObject.transform);
         s.transform.localScale = new Vector3(1, 1, 1);
         s.transform.position = new Vector3(0, -0.61f, 0);
