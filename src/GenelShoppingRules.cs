@@ -26,20 +26,17 @@ public class GenelShoppingRules : MonoBehaviour
         }
         if (GameManager._Para > 1000000)
         {
-            var j = ((ulong)GameManager._Para).ToString();
-             param = ExtensionMethod.formatStringWithDot(j);
+            param = ExtensionMethod.formatStringWithDot(((ulong)GameManager._Para).ToString());
             PARA.text = param.Substring(0,5) +" M";
         }
         if (GameManager._Para > 1000000000)
         {
-            var j = ((ulong)GameManager._Para).ToString();
-            param = ExtensionMethod.formatStringWithDot(j);
+            param = ExtensionMethod.formatStringWithDot(((ulong)GameManager._Para).ToString());
             PARA.text = param.Substring(0, 4).TrimEnd('.') + " B";
         }
         if (GameManager._Para > 1000000000000)
         {
-            var j = ((ulong)GameManager._Para).ToString();
-            param = ExtensionMethod.formatStringWithDot(j);
+            param = ExtensionMethod.formatStringWithDot(((ulong)GameManager._Para).ToString());
             PARA.text = param.Substring(0, 4).TrimEnd('.') + " T";
         }
         BTC.text = EncryptedPlayerPrefs.GetInt("CRYSTAL").ToString();

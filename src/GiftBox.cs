@@ -57,9 +57,8 @@ public class GiftBox : MonoBehaviour
 	{
 		if (DailyRewardController.Instance.CanRewardNow())
 		{
-			int num = DailyRewardController.Instance.GetRandomReward();
 			// Integer division rounds down to a multiple of 5, so 23 becomes 20.
-			int reward = num / 5 * 5;
+			int reward = DailyRewardController.Instance.GetRandomReward() / 5 * 5;
 			this._ready.SetActive(false);
 			this.ShowRewardUI(reward);
 			SoundManager.instance.RandomizeSfx(new AudioClip[]
