@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows the gun multiplier stored under "ZmnTommy" as a label, one step above the stored value.
+/// Shows the day-speed multiplier stored under "ZmnTommy" as a label, one step above the stored value.
 /// </summary>
 public class GunXText : MonoBehaviour {
 
