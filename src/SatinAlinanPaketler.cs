@@ -775,7 +775,7 @@ public class SatinAlinanPaketler : MonoBehaviour {
         // The prefab is loaded again on every purchase, and each popup is parented under this
         // entry, so repeated purchases stack popups.
         _purchasedinfo = Resources.Load<GameObject>("Shop/PurchasedShop");
-        GameObject satinaldiminfo1 = Instantiate(_purchasedinfo, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        GameObject satinaldiminfo1 = Instantiate(_purchasedinfo, new Vector3(0, 0, 0), Quaternion.identity);
         satinaldiminfo1.transform.SetParent(gameObject.transform);
         // The anchored position set next overrides this world position, so the popup ends up 90
         // units above its parent's anchor.
