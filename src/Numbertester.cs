@@ -20,8 +20,7 @@ public class Numbertester : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-        string formattedString = _paya.ToString();
-        _st = formattedString.formatStringWithDot();
+        _st = _paya.ToString().formatStringWithDot();
         // At most four characters after formatting; a shorter number shows whole.
         _text.text = _st.Substring(0, System.Math.Min(4, _st.Length))+" B";
 

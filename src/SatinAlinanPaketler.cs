@@ -167,26 +167,20 @@ public class SatinAlinanPaketler : MonoBehaviour {
             }
             if (GuncelFiyat > 1000000)
             {
-                string fiyat = GuncelFiyat.ToString();
-                string fiyat2 = ExtensionMethod.formatStringWithDot(fiyat);
                 // Takes the first five characters of the dotted string, so 2500000 becomes "2.500"
                 // and shows as "$2.500 M". This relies on formatStringWithDot inserting a dot
                 // every three digits.
-                _fiyattext.text = "$" + fiyat2.Substring(0, 5) + " M";
+                _fiyattext.text = "$" + ExtensionMethod.formatStringWithDot(GuncelFiyat.ToString()).Substring(0, 5) + " M";
             }
             if (GuncelFiyat > 1000000000)
             {
-                string fiyat = GuncelFiyat.ToString();
-                string fiyat2 = ExtensionMethod.formatStringWithDot(fiyat);
                 // Four characters keep the leading group and one dot, so 3400000000 shows as
                 // "$3.40 B"; the same cut is used for T.
-                _fiyattext.text = "$" + fiyat2.Substring(0, 4) + " B";
+                _fiyattext.text = "$" + ExtensionMethod.formatStringWithDot(GuncelFiyat.ToString()).Substring(0, 4) + " B";
             }
             if (GuncelFiyat > 1000000000000)
             {
-                string fiyat = GuncelFiyat.ToString();
-                string fiyat2 = ExtensionMethod.formatStringWithDot(fiyat);
-                _fiyattext.text = "$" + fiyat2.Substring(0, 4) + " T";
+                _fiyattext.text = "$" + ExtensionMethod.formatStringWithDot(GuncelFiyat.ToString()).Substring(0, 4) + " T";
             }
         }
         else
@@ -866,8 +860,7 @@ public class SatinAlinanPaketler : MonoBehaviour {
         }
         if (SpamFilterSkill)
         {
-            int spamFilter = SpamFilterDeger;
-            EncryptedPlayerPrefs.SetInt("Sm4ilsF1lt3r", spamFilter);
+            EncryptedPlayerPrefs.SetInt("Sm4ilsF1lt3r", SpamFilterDeger);
             Player.SpamFilterSkill = SpamFilterDeger;
         }
     }
