@@ -5,10 +5,10 @@ using UnityEngine;
 /// </summary>
 public class TestScript : MonoBehaviour
 {
-    static TestScript instance5;
+    static TestScript instance;
     public string UniqueID;
     public string Name;
     public int Score;
-    public static TestScript Instance { get { return instance5; } }
+    public static TestScript Instance { get { return instance; } }
 
 }
