@@ -11,7 +11,7 @@ public class MailBoosterSatinAl : MonoBehaviour {
 		if (GameManager._Level>10)
         {
             fiyat = GameManager._Level*15;
-            fiyatbtc.text = ((GameManager._Level*15)).ToString()+" btc";
+            fiyatbtc.text = (GameManager._Level*15).ToString()+" btc";
         }
         else
         {
