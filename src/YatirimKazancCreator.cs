@@ -37,7 +37,7 @@ public class YatirimKazancCreator : MonoBehaviour {
 
 	void HesaplaveKoy(){
 		_OfisScripts = (GameObject)Resources.Load("ofis/YatirimOpened");
-		GameObject _ofisayary = Instantiate(_OfisScripts, new Vector3(0,0,0), Quaternion.identity) as GameObject;
+		GameObject _ofisayary = Instantiate(_OfisScripts, new Vector3(0,0,0), Quaternion.identity);
 		_ofisayary.transform.SetParent(gameObject.transform);
 	}
 }

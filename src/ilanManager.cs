@@ -35,7 +35,7 @@ public class ilanManager : MonoBehaviour {
 	}
         public void ilancek()
         {
-                GameObject _go=Instantiate(_ilanObject,new Vector3(0,0,0),Quaternion.identity)as GameObject;
+                GameObject _go=Instantiate(_ilanObject,new Vector3(0,0,0),Quaternion.identity);
                 // Setting parent directly keeps world position, and the spawn is at the origin.
                 _go.transform.parent=gameObject.transform;
         }  
@@ -43,7 +43,7 @@ public class ilanManager : MonoBehaviour {
             {
                 for(int i=0;i<10;i++)
                 {
-                        GameObject _go=Instantiate(_ilanObject,new Vector3(0,0,0),Quaternion.identity)as GameObject;
+                        GameObject _go=Instantiate(_ilanObject,new Vector3(0,0,0),Quaternion.identity);
                         _go.transform.parent=gameObject.transform;
                 }
 
