@@ -27,19 +27,13 @@ public class TotalCouponsText : MonoBehaviour {
 		}
 
 		if(CouponShopUi.alinacakCoupon > 1000000){
-			string data = CouponShopUi.alinacakCoupon.ToString();
-			string data2 = ExtensionMethod.formatStringWithDot(data);
-			_couponsBirikmisOlan.text = data2.Substring(0,5) + " M";
+			_couponsBirikmisOlan.text = ExtensionMethod.formatStringWithDot(CouponShopUi.alinacakCoupon.ToString()).Substring(0,5) + " M";
 		}
 		if(CouponShopUi.alinacakCoupon > 1000000000){
-			string data = CouponShopUi.alinacakCoupon.ToString();
-			string data2 = ExtensionMethod.formatStringWithDot(data);
-			_couponsBirikmisOlan.text = data2.Substring(0,4) + " B";
+			_couponsBirikmisOlan.text = ExtensionMethod.formatStringWithDot(CouponShopUi.alinacakCoupon.ToString()).Substring(0,4) + " B";
 		}
 		if(CouponShopUi.alinacakCoupon > 1000000000000){
-			string data = CouponShopUi.alinacakCoupon.ToString();
-			string data2 = ExtensionMethod.formatStringWithDot(data);
-			_couponsBirikmisOlan.text = data2.Substring(0,4) + " T";
+			_couponsBirikmisOlan.text = ExtensionMethod.formatStringWithDot(CouponShopUi.alinacakCoupon.ToString()).Substring(0,4) + " T";
 		}
 
 		_anim = gameObject.GetComponent<Animator>();
