@@ -14,9 +14,8 @@ public class TimeSave : MonoBehaviour {
 	public static float timer;
 
 	public void SaveTimer(){
-		// UtcNow is already a DateTime, so the convert step keeps the same value; it is saved as
-		// its string form.
-		_phptimeConverted = Convert.ToDateTime(DateTime.UtcNow); // Saving Timer
+		// UtcNow is saved in its string form.
+		_phptimeConverted = DateTime.UtcNow; // Saving Timer
 		EncryptedPlayerPrefs.SetString("timesaved", _phptimeConverted.ToString());
 	}
 
