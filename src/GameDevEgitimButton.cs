@@ -11,7 +11,7 @@ public class GameDevEgitimButton : MonoBehaviour
     public Text Skill;
     public Text Price;
     int price;
-    int bop;
+    int skillGain;
     public string SkillName = "GameDevSkill";
     public string Baslik = "Game Develop";
     // Use this for initialization
@@ -31,11 +31,11 @@ public class GameDevEgitimButton : MonoBehaviour
             EncryptedPlayerPrefs.SetInt(_skillName, 1);
         }
 
-        bop = 2;
+        skillGain = 2;
         // price = n² × 450: class 1 costs 450, class 3 costs 4050.
         price = EncryptedPlayerPrefs.GetInt(_skillName) * 50 * 9 * (EncryptedPlayerPrefs.GetInt(_skillName));
         Tittle.text = Baslik + " Class " + EncryptedPlayerPrefs.GetInt(_skillName).ToString();
-        Skill.text = "+" + bop.ToString() + " " + Baslik;
+        Skill.text = "+" + skillGain.ToString() + " " + Baslik;
         Price.text = "$" + price.ToString();
     }
 

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class lvlCheker : MonoBehaviour
 {
     bool checker = false;
-    Button _hang;
+    Button _btn;
     public int level;
     public GameObject _leveltext;
     /// <summary>
@@ -15,15 +15,15 @@ public class lvlCheker : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        _hang = GetComponent<Button>();
+        _btn = GetComponent<Button>();
         if (GameManager._Level >= level)
         {
             _leveltext.SetActive(false);
-            _hang.interactable = true;
+            _btn.interactable = true;
         } else
         {
             _leveltext.SetActive(true);
-            _hang.interactable = false;
+            _btn.interactable = false;
         }
     }
     void Update()
@@ -31,7 +31,7 @@ public class lvlCheker : MonoBehaviour
         if (GameManager._Level >= level && checker == false)
         {
             _leveltext.SetActive(false);
-            _hang.interactable = true;
+            _btn.interactable = true;
             checker = true;
         } 
     }
