@@ -194,7 +194,7 @@ public class SatinAlinanPaketler : MonoBehaviour {
         if (GameManager._Para > GuncelFiyat)
         {
             GameManager._Para -= GuncelFiyat;
-            // Money is saved as a string because it is a long, while crystals below are saved with
+            // Money is saved as a string because it is a double, while crystals below are saved with
             // SetInt.
             EncryptedPlayerPrefs.SetString("YeniPara", GameManager._Para.ToString());
             // Skill gains are applied before the owned flag is written, so each successful
